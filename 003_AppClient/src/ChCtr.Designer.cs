@@ -1,0 +1,85 @@
+namespace AppClient
+{
+    partial class ChCtr
+    {
+        /// <summary> 
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+
+        /// <summary> 
+        /// 设计器支持所需的方法 - 不要修改
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.btn_OutText = new WinCtls.MyBaseButton();
+            this.btn_Text = new WinCtls.MyBaseButton();
+            ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // btn_OutText
+            // 
+            this.btn_OutText.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(31)))), ((int)(((byte)(31)))), ((int)(((byte)(31)))));
+            this.btn_OutText.Font = new System.Drawing.Font("Calibri", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btn_OutText.ForeColor = System.Drawing.Color.Silver;
+            this.btn_OutText.Location = new System.Drawing.Point(3, 20);
+            this.btn_OutText.Name = "btn_OutText";
+            this.btn_OutText.RoundStyle = WinCtls.RoundStyle.RightBottom;
+            this.btn_OutText.ShowDown = true;
+            this.btn_OutText.ShowNice = true;
+            this.btn_OutText.Size = new System.Drawing.Size(83, 22);
+            this.btn_OutText.TabIndex = 5;
+            this.btn_OutText.Text = "前左中低频";
+            this.btn_OutText.TriColor = System.Drawing.Color.Gainsboro;
+            this.btn_OutText.TriRight = 4F;
+            this.btn_OutText.UseVisualStyleBackColor = true;
+            this.btn_OutText.Click += new System.EventHandler(this.btn_OutText_Click);
+            // 
+            // btn_Text
+            // 
+            this.btn_Text.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(67)))), ((int)(((byte)(74)))), ((int)(((byte)(90)))));
+            this.btn_Text.Font = new System.Drawing.Font("Calibri", 10.5F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btn_Text.ForeColor = System.Drawing.Color.White;
+            this.btn_Text.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.btn_Text.Location = new System.Drawing.Point(3, 0);
+            this.btn_Text.Name = "btn_Text";
+            this.btn_Text.RoundStyle = WinCtls.RoundStyle.Top;
+            this.btn_Text.ShowNice = true;
+            this.btn_Text.Size = new System.Drawing.Size(83, 22);
+            this.btn_Text.TabIndex = 4;
+            this.btn_Text.Text = "CH 1";
+            this.btn_Text.TriColor = System.Drawing.Color.White;
+            this.btn_Text.TriRight = 4F;
+            this.btn_Text.UseVisualStyleBackColor = true;
+            this.btn_Text.Click += new System.EventHandler(this.btn_Text_Click);
+            // 
+            // ChCtr
+            // 
+            this.Controls.Add(this.btn_OutText);
+            this.Controls.Add(this.btn_Text);
+            this.Size = new System.Drawing.Size(88, 45);
+            ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+
+        #endregion
+    }
+}
