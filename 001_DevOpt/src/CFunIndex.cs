@@ -119,5 +119,15 @@ namespace DevOpt
         /// 通道延时设置
         /// </summary>
         public const byte FUN_DELAYS_SET = 21;
+
+        /// <summary>
+        /// 密码获取
+        /// </summary>
+        public const byte FUN_PASSWORD_GET = 22;
+
+        /// <summary>
+        /// 密码设置
+        /// </summary>
+        public const byte FUN_PASSWORD_SET = 23;
     }
 }

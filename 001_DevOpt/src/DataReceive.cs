@@ -40,6 +40,90 @@ namespace DevOpt
             return (Marshal.SizeOf(bas) + 8);           
         }
 
+        /// <summary>
+        /// 解析设备返回的一帧（已校验），更新该设备的 DevMess 并触发相应事件
+        /// </summary>
+        /// <param name="key">设备键(guid)</param>
+        /// <param name="frame">完整的返回帧</param>
+        public static void MReceiveData(string key, byte[] frame)
+        {
+            try
+            {
+                if (CSysMess.ProjectDt == null) return;
+                DataRow[] rows = CSysMess.ProjectDt.Select("guid='" + (key ?? "").Replace("'", "''") + "'");
+                if (rows.Length == 0) return;
+                DevMess dm = rows[0]["mess"] as DevMess;
+                if (dm == null) return;
+
+                BaseMode bm = new BaseMode();
+                ushort mdindex = 0;
+                GetBaseMode(bm, ref mdindex, frame);
+                int offset = 8; //数据体起始位置
+
+                switch (bm.FunIndex)
+                {
+                    case CFunIndex.PL_FUN_ACK:
+                        uint err = frame.Length >= 16 ? BitConverter.ToUInt32(frame, offset) : 0;
+                        if (RecAckEvents != null) RecAckEvents(key, err);
+                        break;
+
+                    case CFunIndex.PL_FUN_LINK_STATUS_GET:
+                        if (!dm.Online)
+                        {
+                            dm.Online = true;
+                            if (OnLineState != null) OnLineState(key);
+                        }
+                        break;
+
+                    case CFunIndex.PL_FUN_DEV_INFO_GET:
+                        ProDevInf inf = new ProDevInf();
+                        RestoreObject<ProDevInf>(inf, frame, offset);
+                        if (InitiEvents != null) InitiEvents(key, bm, inf);
+                        break;
+
+                    case CFunIndex.PL_FUN_AM_GET:
+                    case CFunIndex.FUN_MCU_GET:
+                        RestoreAudio(key, mdindex, frame, offset, bm.FunIndex);
+                        // 返回帧带回的预设号不留在模型里，模型的 Pindex 始终跟随 PresetIndex
+                        dm.PresetIndex = dm.PresetIndex;
+                        if (RecAckEvents != null) RecAckEvents(key, 0);
+                        break;
+
+                    case CFunIndex.PL_FUN_PRESET_INFO_GET:
+                        RestorePreset(dm, frame, offset);
+                        if (RecAckEvents != null) RecAckEvents(key, 0);
+                        break;
+
+                    case CFunIndex.PL_FUN_GET_PRESET_NAME:
+                        ProPresetSave pss = new ProPresetSave();
+                        RestorePresetName(pss, frame, offset);
+                        if (pss.PresetNo < dm.ArchiveNames.Length)
+                            dm.ArchiveNames[pss.PresetNo] = new string(pss.PresetName).TrimEnd('\0', ' ');
+                        if (RecAckEvents != null) RecAckEvents(key, 0);
+                        break;
+
+                    case CFunIndex.FUN_CHANNEL_PEQ_GET:
+                        RestoreChnEq(dm, frame);
+                        if (RecAckEvents != null) RecAckEvents(key, 0);
+                        break;
+
+                    case CFunIndex.FUN_DELAYS_GET:
+                        RestoreDelays(dm, frame);
+                        if (RecAckEvents != null) RecAckEvents(key, 0);
+                        break;
+
+                    case CFunIndex.FUN_PASSWORD_GET:
+                        RestoreObject<ProDevPassword>(dm.PassWord, frame, offset);
+                        if (RecAckEvents != null) RecAckEvents(key, 0);
+                        break;
+                }
+            }
+            catch (Exception ex)
+            {
+                WinCtls.LogHelper.WriteLog(CSysMess.DBConnecting, ex);
+            }
+        }
+
         private static void RestoreChnEq(DevMess dm, byte[] frame)
         {
             int m_offset = 8;
@@ -214,7 +298,7 @@ namespace DevOpt
                     RestoreObject<ProBypass>(dm.ClipBypassList[Channel], frame, offset);
                     break;
                     
-                case "COMP_BPS":
+                case "RMS_DRC_BPS":
                     RestoreObject<ProBypass>(dm.CompBypassList[Channel], frame, offset);
                     break;
 

@@ -153,7 +153,7 @@ namespace DevOpt
         /// <param name="key">发送队列键</param>
         /// <param name="dataMode">需要组装的数据帧</param>
         /// <param name="funIndex">功能号</param>
-        public static void BuildGroupFrame(string key, object dataMode, byte funIndex, bool isLast)
+        public static void BuildGroupFrame(string key, object dataMode, ushort funIndex, bool isLast)
         {
             //group设备没有在线连接的就不允许接收操作
             if (!CSysMess.Connected)
@@ -204,7 +204,7 @@ namespace DevOpt
         /// <param name="dataMode">协议类型</param>
         /// <param name="funIndex">功能号</param>
         /// <param name="isLast">是否在等待发送队列中追加帧，还是将之前的帧清除发送当前帧</param>
-        public static void BuildFrame(DataRow devrow, object dataMode, byte funIndex, bool isLast)
+        public static void BuildFrame(DataRow devrow, object dataMode, ushort funIndex, bool isLast)
         {
             // Set before the online check, so even a request for an offline device marks the
             // configuration as unsaved.
@@ -250,7 +250,7 @@ namespace DevOpt
             }
         }
 
-        public static void BuildSetIpFrame(DataRow devrow, object dataMode, byte funIndex, bool isLast)
+        public static void BuildSetIpFrame(DataRow devrow, object dataMode, ushort funIndex, bool isLast)
         {
             CSysMess.Saved = false;
 
@@ -297,7 +297,7 @@ namespace DevOpt
         /// <param name="delay">延时参数</param>
         /// <param name="funIndex">通道延时获取\设置功能号</param>
         /// <param name="write">写数据帧用与组预设使用写延时，非写将不组数据体(true:设置用值/false:获取)</param>
-        public static DataFrame BuildDelaysFrame(DataRow devrow, ProDelays delay, byte funIndex, bool write)
+        public static DataFrame BuildDelaysFrame(DataRow devrow, ProDelays delay, ushort funIndex, bool write)
         {
             CSysMess.Saved = false;
 
@@ -365,7 +365,7 @@ namespace DevOpt
         /// <param name="devrow">待发送设备</param>
         /// <param name="delay">延时参数</param>
         /// <param name="funIndex">通道延时获取\设置功能号</param>
-        public static void BuildDelaysFrame(DataRow devrow, ProDelays delay, byte funIndex)
+        public static void BuildDelaysFrame(DataRow devrow, ProDelays delay, ushort funIndex)
         {
             CSysMess.Saved = false;
 
@@ -434,7 +434,7 @@ namespace DevOpt
         /// <param name="mix">混音矩阵</param>
         /// <param name="funIndex">混音矩阵获取/设置功能号</param>
         /// <param name="write">写数据帧用与组预设使用写混音，非写将不组数据体(true:设置使用值/false:获取)</param>
-        public static DataFrame BuildMixFrame(DataRow devrow, ProMixers mix, byte funIndex, bool write)
+        public static DataFrame BuildMixFrame(DataRow devrow, ProMixers mix, ushort funIndex, bool write)
         {
             CSysMess.Saved = false;
 
@@ -495,7 +495,7 @@ namespace DevOpt
         /// <param name="devrow">待发送设备</param>
         /// <param name="mix">混音矩阵</param>
         /// <param name="funIndex">混音矩阵获取/设置功能号</param>
-        public static void BuildMixFrame(DataRow devrow, ProMixers mix, byte funIndex)
+        public static void BuildMixFrame(DataRow devrow, ProMixers mix, ushort funIndex)
         {
             CSysMess.Saved = false;
 
@@ -561,7 +561,7 @@ namespace DevOpt
         /// <param name="devrow">待发送设备</param>
         /// <param name="ceq">通道EQ参数</param>
         /// <param name="funIndex">通道EQ获取/设置功能号</param>
-        public static DataFrame BuildChnEqFrame(DataRow devrow, ProChnPeq ceq, byte funIndex)
+        public static DataFrame BuildChnEqFrame(DataRow devrow, ProChnPeq ceq, ushort funIndex)
         {
             CSysMess.Saved = false;
 
@@ -681,7 +681,7 @@ namespace DevOpt
         /// <param name="devrow">需要发送的设备</param>
         /// <param name="dataMode">协议类型</param>
         /// <param name="funIndex">功能号</param>
-        public static DataFrame BuildFrame(DataRow devrow, object dataMode, byte funIndex)
+        public static DataFrame BuildFrame(DataRow devrow, object dataMode, ushort funIndex)
         {
             CSysMess.Saved = false;
 

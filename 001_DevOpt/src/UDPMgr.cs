@@ -227,9 +227,9 @@ namespace DevOpt
                         waite = false;
                         UdpUser link = null;
                         loc = cd.Port;
-                        string ip = "192.168.10.2";
+                        string ip = CSysMess.SystemSet.LocalIp;
                         // Picks the first local IPv4 address that contains the first three
-                        // dot-separated parts of the fixed address string. This is a substring
+                        // dot-separated parts of SystemSet.LocalIp. This is a substring
                         // test, and the socket is bound to the chosen address, so replies are
                         // taken only on that interface.
                         List<string> _ipList = GetInternalIP();
@@ -473,7 +473,7 @@ namespace DevOpt
                             int startIndex = Array.IndexOf(returnData, Convert.ToByte("55", 16));
                             if (startIndex >= 0)
                             {
-                                Array.Copy(returnData, 0, buffer, received_count, returnData.Length - startIndex);
+                                Array.Copy(returnData, startIndex, buffer, received_count, returnData.Length - startIndex);
                                 received_count += returnData.Length - startIndex;
                             }
                         }
@@ -582,8 +582,8 @@ namespace DevOpt
         #endregion
 
         /// <summary>
-        /// Returns each distinct IPv4 address of this host, resolved through DNS by host name. On
-        /// any failure it shows a message box and returns null.
+        /// Returns each distinct IPv4 address of this host, resolved through DNS by host name, plus
+        /// the loopback address. On any failure it shows a message box and returns null.
         /// </summary>
         public static List<string> GetInternalIP()
         {
@@ -604,6 +604,7 @@ namespace DevOpt
                         ipAddr.Add(hostName);
                     }
                 }
+                if (!ipAddr.Contains(IPAddress.Loopback.ToString())) ipAddr.Add(IPAddress.Loopback.ToString());
                 return ipAddr;
                 #endregion
             }
