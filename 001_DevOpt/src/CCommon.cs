@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Text;
@@ -84,5 +85,74 @@ namespace DevOpt
             if (string.IsNullOrEmpty(prefix)) return max + 1;
             return prefix + (max + 1);
         }
+
+        /// <summary>
+        /// 由表的改动生成增删改语句（新增→insert，修改→update，删除→delete），keys 为逗号分隔的主键列。
+        /// 值不写进语句：第 n 个值对应参数 @pn，放在返回的 SqlList.Values 中。SelectBox 勾选列不入库。
+        /// </summary>
+        public static List<string> AutoSql(string table, DataTable dt, string keys)
+        {
+            SqlList list = new SqlList();
+            if (dt == null) return list;
+            string[] keyCols = keys.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            List<string> cols = new List<string>();
+            foreach (DataColumn dc in dt.Columns)
+            {
+                if (dc.ColumnName == "SelectBox") continue;
+                cols.Add(dc.ColumnName);
+            }
+            foreach (DataRow dr in dt.Rows)
+            {
+                List<object> values = new List<object>();
+                StringBuilder sb = new StringBuilder();
+                switch (dr.RowState)
+                {
+                    case DataRowState.Added:
+                        sb.Append("insert into " + table + " (" + string.Join(",", cols.ToArray()) + ") values (");
+                        for (int i = 0; i < cols.Count; i++)
+                        {
+                            sb.Append((i > 0 ? "," : "") + "@p" + values.Count);
+                            values.Add(dr[cols[i]]);
+                        }
+                        sb.Append(")");
+                        break;
+                    case DataRowState.Modified:
+                        sb.Append("update " + table + " set ");
+                        for (int i = 0; i < cols.Count; i++)
+                        {
+                            sb.Append((i > 0 ? "," : "") + cols[i] + "=@p" + values.Count);
+                            values.Add(dr[cols[i]]);
+                        }
+                        AppendWhere(sb, values, dr, keyCols);
+                        break;
+                    case DataRowState.Deleted:
+                        sb.Append("delete from " + table);
+                        AppendWhere(sb, values, dr, keyCols);
+                        break;
+                    default:
+                        continue;
+                }
+                list.Add(sb.ToString());
+                list.Values.Add(values.ToArray());
+            }
+            return list;
+        }
+
+        private static void AppendWhere(StringBuilder sb, List<object> values, DataRow dr, string[] keyCols)
+        {
+            for (int i = 0; i < keyCols.Length; i++)
+            {
+                sb.Append((i == 0 ? " where " : " and ") + keyCols[i] + "=@p" + values.Count);
+                values.Add(dr[keyCols[i], DataRowVersion.Original]);
+            }
+        }
+    }
+
+    /// <summary>
+    /// 带参数值的语句列表：Values[i] 是第 i 条语句的参数值，依次对应 @p0、@p1…
+    /// </summary>
+    public class SqlList : List<string>
+    {
+        public List<object[]> Values = new List<object[]>();
     }
 }

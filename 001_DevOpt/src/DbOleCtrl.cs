@@ -117,10 +117,14 @@ namespace DevOpt
                 {
                     try
                     {
-                        foreach (string sql in sqls)
+                        SqlList sl = sqls as SqlList;
+                        for (int i = 0; i < sqls.Count; i++)
                         {
-                            using (SqliteCommand cmd = new SqliteCommand(sql, conn, tran))
+                            using (SqliteCommand cmd = new SqliteCommand(sqls[i], conn, tran))
                             {
+                                if (sl != null)
+                                    for (int j = 0; j < sl.Values[i].Length; j++)
+                                        cmd.Parameters.AddWithValue("@p" + j, sl.Values[i][j]);
                                 cmd.ExecuteNonQuery();
                             }
                         }

@@ -249,7 +249,7 @@ namespace AppClient
         {
             // On release the master value is stored and sent at once with argument 19, whereas
             // Main_ValueChanged defers its send through tm_Send.
-            MainTextBar mt = sender as MainTextBar;
+            MyNiceTextBar mt = sender as MyNiceTextBar;
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
             mess.McuGainList[mt.Name].Gain.Value = mt.Value;
             FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.McuGainList[mt.Name], 19, false);
@@ -407,7 +407,7 @@ namespace AppClient
         /// </summary>
         private void Main_ValueChanged(object sender, EventArgs e)
         {
-            MainTextBar mt = sender as MainTextBar;
+            MyNiceTextBar mt = sender as MyNiceTextBar;
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
             mess.McuGainList[mt.Name].Gain.Value = mt.Value;
             tm_Send.Channel = mt.Name;
@@ -416,7 +416,7 @@ namespace AppClient
 
         private void Main_MuteButtonClick(object sender, EventArgs e)
         {
-            MainTextBar mt = sender as MainTextBar;
+            MyNiceTextBar mt = sender as MyNiceTextBar;
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
             mess.McuGainList[mt.Name].Gain.Mute = mt.MuteValue;
             FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.McuGainList[mt.Name], 19, false);
@@ -1275,7 +1275,7 @@ namespace AppClient
             this.pnl_G = new System.Windows.Forms.Panel();
             this.myPanel1 = new WinCtls.MyPanel();
             this.btn_QuSet = new WinCtls.MyBaseButton();
-            this.Main = new AppClient.MainTextBar();
+            this.Main = new AppClient.MyNiceTextBar();
             this.tm_Send = new WinCtls.MyTimer();
             this.Menu_Fc = new WinCtls.MyContextMenuStrip();
             this.ts_0 = new System.Windows.Forms.ToolStripMenuItem();
@@ -1405,9 +1405,9 @@ namespace AppClient
             this.Main.TickLargeStep = 1;
             this.Main.TickStep = 3;
             this.Main.TickStyle = System.Windows.Forms.TickStyle.None;
-            this.Main.TickType = AppClient.MainTextBar.TickMode.Standard;
+            this.Main.TickType = AppClient.MyNiceTextBar.TickMode.Standard;
             this.Main.TitleBoxColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(208)))), ((int)(((byte)(255)))));
-            this.Main.TitleType = AppClient.MainTextBar.TitleMode.Box;
+            this.Main.TitleType = AppClient.MyNiceTextBar.TitleMode.Box;
             this.Main.TrackBarBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(24)))), ((int)(((byte)(130)))), ((int)(((byte)(198)))));
             this.Main.TrackBarColor = System.Drawing.Color.FromArgb(((int)(((byte)(9)))), ((int)(((byte)(175)))), ((int)(((byte)(239)))));
             this.Main.Unit = "dB";
@@ -1778,7 +1778,7 @@ namespace AppClient
         /// </summary>
         private Panel pnl_G;
         private MyPanel panel1;
-        private MainTextBar Main;
+        private MyNiceTextBar Main;
         private MyBaseButton btn_QuSet;
         /// <summary>
         /// Speaker menu whose item names carry the site, side and speaker codes that fc_Click and

@@ -18,6 +18,7 @@ namespace AppClient
         private MyBaseButton btn_Text;
         private MyBaseButton btn_Phase;
         private MyBaseButton btn_Mute;         
+        private MyBaseButton btn_OutText;       //输出类型（点击弹出输出模式菜单）
         #endregion
 
         #region Constructor
@@ -35,6 +36,8 @@ namespace AppClient
             upDowTxt.LostFocus += new EventHandler(upDowTxt_LostFocus);
             btn_Mute.Click += new EventHandler(btn_Mute_Click);
             btn_Phase.Click += new EventHandler(btn_Phase_Click);            
+            btn_Text.Click += new EventHandler(btn_Text_Click);
+            btn_OutText.Click += new EventHandler(btn_OutText_Click);
             pLeft.Paint += new PaintEventHandler(pLeft_Paint);
             // Child mouse presses are forwarded as this control's MouseDown, except those on
             // btn_Link. This must run after InitializeComponent so that every child is already in
@@ -120,6 +123,12 @@ namespace AppClient
         {
             get { return btn_Text.Text; }
             set { btn_Text.Text = value; btn_Text.Refresh(); }
+        }
+
+        public string OutText
+        {
+            get { return btn_OutText.Text; }
+            set { btn_OutText.Text = value; btn_OutText.Refresh(); }
         }
 
         public bool Linked
@@ -818,6 +827,22 @@ namespace AppClient
         }
         #endregion
 
+        [Description("点击通道标题时触发")]
+        [Category("附加属性")]
+        public event EventHandler TextClick;
+        private void btn_Text_Click(object sender, EventArgs e)
+        {
+            if (TextClick != null) TextClick(this, e);
+        }
+
+        [Description("点击输出类型按钮时触发")]
+        [Category("附加属性")]
+        public event EventHandler OutMdClick;
+        private void btn_OutText_Click(object sender, EventArgs e)
+        {
+            if (OutMdClick != null) OutMdClick(this, e);
+        }
+
         [Description("点击联调按钮时触发")]
         [Category("附加属性")]
         public event EventHandler LinkClick;
@@ -1040,6 +1065,7 @@ namespace AppClient
             this.btn_Text = new WinCtls.MyBaseButton();
             this.btn_Phase = new WinCtls.MyBaseButton();
             this.btn_Mute = new WinCtls.MyBaseButton();
+            this.btn_OutText = new WinCtls.MyBaseButton();
             this.upDowTxt = new UpDownText();
             this.btn_Link = new SelectButton();
             ((System.ComponentModel.ISupportInitialize)(this.pLeft)).BeginInit();
@@ -1151,6 +1177,22 @@ namespace AppClient
             this.btn_Mute.TabStop = false;
             this.btn_Mute.UseVisualStyleBackColor = false;
             // 
+            // btn_OutText
+            // 
+            this.btn_OutText.BackColor = System.Drawing.Color.FromArgb(72, 72, 72);
+            this.btn_OutText.BaseColor = System.Drawing.Color.FromArgb(72, 72, 72);
+            this.btn_OutText.Font = new System.Drawing.Font("Calibri", 8F);
+            this.btn_OutText.ForeColor = System.Drawing.Color.Silver;
+            this.btn_OutText.Location = new System.Drawing.Point(25, 64);
+            this.btn_OutText.Name = "btn_OutText";
+            this.btn_OutText.RoundStyle = WinCtls.RoundStyle.None;
+            this.btn_OutText.ShowDown = true;
+            this.btn_OutText.ShowNice = true;
+            this.btn_OutText.Size = new System.Drawing.Size(43, 22);
+            this.btn_OutText.TabIndex = 70;
+            this.btn_OutText.TabStop = false;
+            this.btn_OutText.UseVisualStyleBackColor = false;
+            // 
             // upDowTxt
             // 
             this.upDowTxt.BackColor = System.Drawing.Color.FromArgb(68, 68, 68);
@@ -1206,6 +1248,7 @@ namespace AppClient
             this.BackColor = System.Drawing.Color.FromArgb(240, 240, 240);
             this.Controls.Add(this.btn_Mute);
             this.Controls.Add(this.btn_Phase);
+            this.Controls.Add(this.btn_OutText);
             this.Controls.Add(this.upDowTxt);
             this.Controls.Add(this.tBar);
             this.Controls.Add(this.btn_Text);

@@ -1,0 +1,269 @@
+/*
+ * Stand-in for the DSP device: the device side of the frame protocol, written from the protocol
+ * description only (it does not use DevOpt). A frame is
+ *   55 | ProductID | DevAddr | FunIndex | N (u32 LE, words) | N*4 body | checksum u32 LE
+ * with checksum = -(N + sum of the body words) mod 2^32. Every valid request addressed to this
+ * device (or to FF FF) gets exactly one reply; nothing is sent unsolicited.
+ * The device keeps what it is sent, per preset (0 = live parameters, n = stored preset n), keyed
+ * by module index, and answers reads from that state. A read of something never written answers
+ * the request's own body (what the client asked with), a prefix-only read answers zeros.
+ */
+using System;
+using System.Collections.Generic;
+using System.Text;
+
+namespace DspStub
+{
+    public partial class DspDevice
+    {
+        public const byte ACK = 1, LINK_STATUS_GET = 2, DEV_INFO_GET = 3, AM_GET = 5, AM_SET = 6,
+            PRESET_INFO_GET = 7, PRESET_INFO_SET = 8, GET_PRESET_NAME = 9, PRESET_SAVE = 10,
+            PRESET_LOAD = 11, PRESET_DEL = 12, PRESET_WR = 13, CHANNEL_PEQ_GET = 14, CHANNEL_PEQ_SET = 15,
+            EQ_RESET = 16, EQ_ALL_BYPASS = 17, MCU_GET = 18, MCU_SET = 19, DELAYS_GET = 20, DELAYS_SET = 21,
+            PASSWORD_GET = 22, PASSWORD_SET = 23;
+
+        /// <summary>Product id of this model (the program's start-up model).</summary>
+        public byte ProductId = 143;
+        public byte DevAddr = 1;
+        public byte[] Version = { 1, 0, 0, 0 };
+        public string DevDate = "2019-10-29";
+
+        private readonly object _lock = new object();
+        // preset number -> (state key -> last body written)
+        private readonly Dictionary<int, Dictionary<string, byte[]>> _presets = new Dictionary<int, Dictionary<string, byte[]>>();
+        private readonly byte[][] _names = new byte[32][];
+        private uint _startUp = 1, _valid = 1u << 1, _current = 1;
+
+        public DspDevice()
+        {
+            _presets[0] = new Dictionary<string, byte[]>();
+            _presets[1] = new Dictionary<string, byte[]>();
+            _names[1] = Encoding.ASCII.GetBytes("Default".PadRight(20, ' '));
+        }
+
+        #region frames
+        public static uint CheckSum(byte[] buf, int offset, uint words)
+        {
+            uint sum = words;
+            for (int i = 0; i < words; i++) sum += BitConverter.ToUInt32(buf, offset + 8 + 4 * i);
+            return ~sum + 1;
+        }
+
+        /// <summary>Builds a frame; the body is zero-padded to whole words.</summary>
+        public static byte[] BuildFrame(byte pid, byte addr, byte fun, byte[] body)
+        {
+            uint words = (uint)((body.Length + 3) / 4);
+            byte[] f = new byte[12 + 4 * words];
+            f[0] = 0x55; f[1] = pid; f[2] = addr; f[3] = fun;
+            BitConverter.GetBytes(words).CopyTo(f, 4);
+            body.CopyTo(f, 8);
+            BitConverter.GetBytes(CheckSum(f, 0, words)).CopyTo(f, 8 + 4 * words);
+            return f;
+        }
+
+        /// <summary>
+        /// Looks for a whole frame at the start of buf[0..count): 0 = need more bytes, -1 = not a
+        /// frame here (drop one byte and look again), otherwise the frame length.
+        /// </summary>
+        public static int FrameLength(byte[] buf, int count)
+        {
+            if (count < 1) return 0;
+            if (buf[0] != 0x55) return -1;
+            if (count < 8) return 0;
+            uint words = BitConverter.ToUInt32(buf, 4);
+            if (words > 1024) return -1;
+            int len = 12 + 4 * (int)words;
+            if (count < len) return 0;
+            return BitConverter.ToUInt32(buf, len - 4) == CheckSum(buf, 0, words) ? len : -1;
+        }
+        #endregion
+
+        /// <summary>
+        /// Answers one complete, checked frame. Returns the reply frame, or null when the frame is
+        /// not for this device.
+        /// </summary>
+        public byte[] Handle(byte[] frame)
+        {
+            byte pid = frame[1], addr = frame[2], fun = frame[3];
+            if ((pid != ProductId && pid != 0xFF) || (addr != DevAddr && addr != 0xFF)) return null;
+            byte[] body = new byte[frame.Length - 12];
+            Array.Copy(frame, 8, body, 0, body.Length);
+            lock (_lock)
+            {
+                byte[] reply = Answer(fun, body);
+                if (reply != null) return BuildFrame(ProductId, DevAddr, fun, reply);
+                return BuildFrame(ProductId, DevAddr, ACK, BitConverter.GetBytes(Act(fun, body)));
+            }
+        }
+
+        /// <summary>Reads: the reply body, or null when the code is answered with an ACK.</summary>
+        private byte[] Answer(byte fun, byte[] body)
+        {
+            switch (fun)
+            {
+                case LINK_STATUS_GET:
+                    return body.Length > 0 ? body : new byte[4];
+                case DEV_INFO_GET:
+                    {
+                        // ProId u16, DevAddr u16, 4 version bytes, date as 12 ASCII bytes
+                        byte[] inf = new byte[20];
+                        BitConverter.GetBytes((ushort)ProductId).CopyTo(inf, 0);
+                        BitConverter.GetBytes((ushort)DevAddr).CopyTo(inf, 2);
+                        Array.Copy(Version, 0, inf, 4, 4);
+                        byte[] date = Encoding.ASCII.GetBytes(DevDate);
+                        Array.Copy(date, 0, inf, 8, Math.Min(12, date.Length));
+                        return inf;
+                    }
+                case PRESET_INFO_GET:
+                    {
+                        byte[] r = new byte[12];
+                        BitConverter.GetBytes(_startUp).CopyTo(r, 0);
+                        BitConverter.GetBytes(_valid).CopyTo(r, 4);
+                        BitConverter.GetBytes(_current).CopyTo(r, 8);
+                        return r;
+                    }
+                case GET_PRESET_NAME:
+                    {
+                        byte[] r = Overlay(body, null, 24);
+                        uint no = U32(body);
+                        if (no < 32 && _names[no] != null) Array.Copy(_names[no], 0, r, 4, 20);
+                        return r;
+                    }
+                case AM_GET:
+                case MCU_GET:
+                    {
+                        byte[] stored = Get(U16(body, 2), ModKey(fun, body));
+                        // a prefix-only read (mixer, VU) with nothing stored gets 16 zero words
+                        int size = Math.Max(body.Length, stored != null ? stored.Length : (body.Length > 4 ? 0 : 36));
+                        return Overlay(body, stored, size);
+                    }
+                case CHANNEL_PEQ_GET:
+                    return Overlay(body, Get(At(body, 0), "eq" + At(body, 1)), Math.Max(body.Length, 4 + 16 * At(body, 2)));
+                case DELAYS_GET:
+                    return Overlay(body, Get(At(body, 0), "delays"), 4 + 8 * At(body, 1));
+                case PASSWORD_GET:
+                    {
+                        byte[] stored = Get(0, "pw");
+                        return stored ?? body;
+                    }
+            }
+            return null;
+        }
+
+        /// <summary>Writes and commands: returns the ACK error code (0 = done).</summary>
+        private uint Act(byte fun, byte[] body)
+        {
+            switch (fun)
+            {
+                case AM_SET:
+                case MCU_SET:
+                    return Put(U16(body, 2), ModKey(fun, body), body);
+                case CHANNEL_PEQ_SET:
+                    return Put(At(body, 0), "eq" + At(body, 1), body);
+                case DELAYS_SET:
+                    return Put(At(body, 0), "delays", body);
+                case EQ_RESET:
+                    _presets[0].Remove("eq" + At(body, 0));
+                    return 0;
+                case EQ_ALL_BYPASS:
+                    return Put(0, "eqbp" + At(body, 0), body);
+                case PASSWORD_SET:
+                    return Put(0, "pw", body);
+                case PRESET_INFO_SET:
+                    {
+                        uint no = U32(body);
+                        if (no >= 32 || (_valid & (1u << (int)no)) == 0) return 1;
+                        _startUp = no;
+                        return 0;
+                    }
+                case PRESET_SAVE:
+                    {
+                        uint no = U32(body);
+                        if (no == 0 || no >= 32) return 1;
+                        _presets[(int)no] = Copy(_presets[0]);
+                        _names[no] = new byte[20];
+                        Array.Copy(body, 4, _names[no], 0, Math.Min(20, body.Length - 4));
+                        _valid |= 1u << (int)no;
+                        _current = no;
+                        return 0;
+                    }
+                case PRESET_LOAD:
+                    {
+                        uint no = U32(body);
+                        if (no == 0 || no >= 32 || (_valid & (1u << (int)no)) == 0) return 1;
+                        _presets[0] = Copy(_presets[(int)no]);
+                        _current = no;
+                        return 0;
+                    }
+                case PRESET_DEL:
+                    {
+                        uint no = U32(body);
+                        if (no == 0 || no >= 32) return 1;
+                        _presets.Remove((int)no);
+                        _names[no] = null;
+                        _valid &= ~(1u << (int)no);
+                        return 0;
+                    }
+                case PRESET_WR:
+                    {
+                        // {PresetNo, SaveFlag}: 1 = writing of preset n starts, 2 = it is finished;
+                        // the values themselves arrive as live writes and a preset save.
+                        uint no = U32(body);
+                        return no >= 32 ? 1u : 0u;
+                    }
+            }
+            return 0;
+        }
+
+        #region state
+        private static string ModKey(byte fun, byte[] body)
+        {
+            return (fun == AM_GET || fun == AM_SET ? "dsp" : "mcu") + U16(body, 0);
+        }
+
+        private byte[] Get(int preset, string key)
+        {
+            Dictionary<string, byte[]> p;
+            byte[] v;
+            if (_presets.TryGetValue(preset, out p) && p.TryGetValue(key, out v)) return v;
+            return null;
+        }
+
+        private uint Put(int preset, string key, byte[] body)
+        {
+            Dictionary<string, byte[]> p;
+            if (!_presets.TryGetValue(preset, out p))
+            {
+                if (preset >= 32) return 1;
+                _presets[preset] = p = new Dictionary<string, byte[]>();
+            }
+            p[key] = (byte[])body.Clone();
+            return 0;
+        }
+
+        private static Dictionary<string, byte[]> Copy(Dictionary<string, byte[]> src)
+        {
+            Dictionary<string, byte[]> d = new Dictionary<string, byte[]>();
+            if (src != null)
+                foreach (KeyValuePair<string, byte[]> kv in src) d[kv.Key] = (byte[])kv.Value.Clone();
+            return d;
+        }
+
+        /// <summary>
+        /// Reply body of a read: the request's 4-byte prefix (module index / preset / channel),
+        /// then the stored values, or the request's own values where nothing is stored.
+        /// </summary>
+        private static byte[] Overlay(byte[] request, byte[] stored, int size)
+        {
+            byte[] r = new byte[size];
+            Array.Copy(request, r, Math.Min(size, request.Length));
+            if (stored != null && stored.Length > 4) Array.Copy(stored, 4, r, 4, Math.Min(size, stored.Length) - 4);
+            return r;
+        }
+
+        private static byte At(byte[] b, int i) { return i < b.Length ? b[i] : (byte)0; }
+        private static ushort U16(byte[] b, int i) { return (ushort)(At(b, i) | At(b, i + 1) << 8); }
+        private static uint U32(byte[] b) { return b.Length >= 4 ? BitConverter.ToUInt32(b, 0) : 0; }
+        #endregion
+    }
+}
