@@ -88,8 +88,10 @@ namespace DspStub
                 try { data = udp.Receive(ref from); }
                 catch (SocketException) { continue; }
                 catch (ObjectDisposedException) { return; }
-                // one frame per datagram
-                if (FrameLength(data, data.Length) != data.Length) continue;
+                // one frame per datagram, anything after it is ignored
+                int len = FrameLength(data, data.Length);
+                if (len <= 0) continue;
+                if (len < data.Length) Array.Resize(ref data, len);
                 byte[] reply = Handle(data);
                 if (reply != null) udp.Send(reply, reply.Length, from);
             }

@@ -142,7 +142,8 @@ INSERT INTO ModIndex (proid, mdindex, module, channel, xh, funget) VALUES
 (143, 53, 'BOOSTER', 'Mid', 0, 18),
 (143, 54, 'BOOSTER', 'Bass', 0, 18),
 (143, 55, 'AUXMODE', 'ALL', 0, 18),
-(143, 56, 'IN_MODE', 'ALL', 0, 18);
+(143, 56, 'IN_MODE', 'ALL', 0, 18),
+(143, 57, 'REMOUT', 'Out', 0, 18);
 
 -- Default values. Numbers with decimals use '.'; comma lists give one entry per PEQ band
 -- (PEQ Fc) or per OUTMODE row (Site/Side/Speaker).
@@ -183,7 +184,9 @@ INSERT INTO Param (proid, module, parmname, chntype, minvalue, maxvalue, fixedva
 (143, 'NG', 'Thrd', 'In', NULL, NULL, NULL, '-90', 'T'),
 (143, 'BOOSTER', 'Gain', 'Out', NULL, NULL, NULL, '0', 'T'),
 (143, 'AUXMODE', 'Mode', 'Out', NULL, NULL, NULL, '0', 'T'),
-(143, 'IN_MODE', 'Mode', 'Out', NULL, NULL, NULL, '0', 'T');
+(143, 'IN_MODE', 'Mode', 'Out', NULL, NULL, NULL, '0', 'T'),
+(143, 'REMOUT', 'TimeOn', 'Out', NULL, NULL, NULL, '0', 'T'),
+(143, 'REMOUT', 'TimeOff', 'Out', NULL, NULL, NULL, '0', 'T');
 
 -- Type 7 = Linkwitz 24 dB/Oct, 1 = ButterWorth 12 dB/Oct (used where the filter is bypassed).
 INSERT INTO SpeakSet (proid, spk, hbp, hp, hs, lbp, lp, ls) VALUES

@@ -1380,5 +1380,48 @@ namespace AppClient
             return Convert.ToUInt16(builder.ToString(), 2);
         }
         #endregion
+        #region 窗体自适应（同 AppCommon.2/.3；本程序主窗体不缩放，比例保持 1）
+        /// <summary>
+        /// 窗体宽度缩放比例
+        /// </summary>
+        public static float NewX { get { return newx; } set { newx = value; } }
+        private static float newx = 1;
+        /// <summary>
+        /// 窗体高度缩放比例
+        /// </summary>
+        public static float NewY { get { return newy; } set { newy = value; } }
+        private static float newy = 1;
+        /// <summary>
+        /// 设置窗口自适应：按 SetTag 记下的 "宽:高:左:上:字号" 乘以比例重设控件
+        /// </summary>
+        public static void SetControls(float newx, float newy, Control cons)
+        {
+            foreach (Control con in cons.Controls)
+            {
+                if (con.Tag == null) continue;
+                string[] mytag = con.Tag.ToString().Split(new char[] { ':' });
+                float f = Convert.ToSingle(mytag[0]) * newx; con.Width = (int)f;
+                f = Convert.ToSingle(mytag[1]) * newy; con.Height = (int)f;
+                f = Convert.ToSingle(mytag[2]) * newx; con.Left = (int)f;
+                f = Convert.ToSingle(mytag[3]) * newy; con.Top = (int)f;
+                f = Convert.ToSingle(mytag[4]) * newy;
+                con.Font = new System.Drawing.Font(con.Font.Name, f, con.Font.Style, con.Font.Unit);
+                if (con.Controls.Count > 0)
+                    SetControls(newx, newy, con);
+            }
+        }
+        /// <summary>
+        /// 设置tag：记下控件当前的 "宽:高:左:上:字号"
+        /// </summary>
+        public static void SetTag(Control cons)
+        {
+            foreach (Control con in cons.Controls)
+            {
+                con.Tag = con.Width + ":" + con.Height + ":" + con.Left + ":" + con.Top + ":" + con.Font.Size;
+                if (con.Controls.Count > 0)
+                    SetTag(con);
+            }
+        }
+        #endregion
     }
 }

@@ -37,10 +37,10 @@ namespace AppClient
             pic.Visible = pic.Image != null;
 
             lbl = new Label();
-            lbl.AutoSize = true;
-            lbl.MaximumSize = new Size(380, 0);
             lbl.Location = new Point(pic.Visible ? 60 : 16, 24);
             lbl.Text = GetMess(textNo);
+            // 正文最宽 380，超出时折行
+            lbl.Size = TextRenderer.MeasureText(lbl.Text, this.Font, new Size(380, 0), TextFormatFlags.WordBreak) + new Size(4, 4);
 
             pnl = new FlowLayoutPanel();
             pnl.FlowDirection = FlowDirection.RightToLeft;
@@ -83,9 +83,8 @@ namespace AppClient
             this.Controls.Add(pic);
             this.Controls.Add(lbl);
             this.Controls.Add(pnl);
-            Size ls = lbl.GetPreferredSize(new Size(380, 0));
-            int w = Math.Max(lbl.Left + ls.Width + 24, pnl.Controls.Count * 86 + 24);
-            int h = Math.Max(ls.Height, pic.Visible ? 32 : 0) + 48 + pnl.Height;
+            int w = Math.Max(lbl.Right + 24, pnl.Controls.Count * 86 + 24);
+            int h = Math.Max(lbl.Height, pic.Visible ? 32 : 0) + 48 + pnl.Height;
             this.ClientSize = new Size(Math.Max(w, 260), h);
         }
 

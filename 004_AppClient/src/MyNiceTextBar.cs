@@ -128,7 +128,7 @@ namespace AppClient
         public string OutText
         {
             get { return btn_OutText.Text; }
-            set { btn_OutText.Text = value; btn_OutText.Refresh(); }
+            set { btn_OutText.Text = value; btn_OutText.Visible = !string.IsNullOrEmpty(value); btn_OutText.Refresh(); }
         }
 
         public bool Linked
@@ -1192,6 +1192,7 @@ namespace AppClient
             this.btn_OutText.TabIndex = 70;
             this.btn_OutText.TabStop = false;
             this.btn_OutText.UseVisualStyleBackColor = false;
+            this.btn_OutText.Visible = false;
             // 
             // upDowTxt
             // 

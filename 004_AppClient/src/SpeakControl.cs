@@ -60,7 +60,7 @@ namespace AppClient
         public bool Selected
         {
             get { return _selected; }
-            set { _selected = value; Invalidate(); }
+            set { _selected = value; txt.ForeColor = value ? Color.FromArgb(52, 140, 184) : Color.Silver; Invalidate(); }
         }
 
         [Category("附加属性"), Description("通道名，如 Out0")]

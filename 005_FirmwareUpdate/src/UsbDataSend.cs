@@ -77,7 +77,7 @@ namespace FirmwareUpdate
                     return true;
                 if (string.IsNullOrEmpty(_port))
                     return false;
-                int fd = open(_port, O_RDWR | O_NOCTTY);
+                int fd = open(_port, O_RDWR | O_NOCTTY | O_NONBLOCK);
                 if (fd < 0)
                     return false;
                 _fd = fd;
@@ -131,6 +131,8 @@ namespace FirmwareUpdate
                 if ((p.revents & POLLIN) != 0)
                 {
                     int n = Read(fd, buf);
+                    if (n == TryAgain)
+                        continue;
                     if (n <= 0)
                     {
                         Removed(fd);
@@ -141,7 +143,7 @@ namespace FirmwareUpdate
                     byte[] data;
                     while ((data = TakeFrame(rec)) != null)
                     {
-                        DevRecData?.Invoke(data);
+                        try { DevRecData?.Invoke(data); } catch { }
                     }
                 }
                 else if ((p.revents & (POLLERR | POLLHUP | POLLNVAL)) != 0)
@@ -193,8 +195,14 @@ namespace FirmwareUpdate
                     byte[] part = new byte[frame.Length - done];
                     Array.Copy(frame, done, part, 0, part.Length);
                     int n = write(fd, part, (IntPtr)part.Length).ToInt32();
-                    if (n < 0 && Marshal.GetLastWin32Error() == EINTR)
-                        continue;
+                    if (n < 0)
+                    {
+                        int err = Marshal.GetLastWin32Error();
+                        if (err == EAGAIN)
+                            Thread.Sleep(1);
+                        if (err == EAGAIN || err == EINTR)
+                            continue;
+                    }
                     if (n <= 0)
                         return false;
                     done += n;
@@ -203,15 +211,26 @@ namespace FirmwareUpdate
             }
         }
 
+        private const int TryAgain = -2;
+
+        /// <summary>
+        /// Returns TryAgain when there is nothing to read after all (the device is opened
+        /// non-blocking, so this never waits while holding the lock), or when the device was
+        /// closed or replaced meanwhile.
+        /// </summary>
         private static int Read(int fd, byte[] buf)
         {
             lock (_lock)
             {
                 if (fd != _fd)
-                    return 0;
+                    return TryAgain;
                 int n = read(fd, buf, (IntPtr)buf.Length).ToInt32();
-                if (n < 0 && Marshal.GetLastWin32Error() == EINTR)
-                    return 0;
+                if (n < 0)
+                {
+                    int err = Marshal.GetLastWin32Error();
+                    if (err == EAGAIN || err == EINTR)
+                        return TryAgain;
+                }
                 return n;
             }
         }
@@ -229,16 +248,18 @@ namespace FirmwareUpdate
                 close(fd);
                 _fd = -1;
             }
-            OnDeviceRemoved?.Invoke();
+            try { OnDeviceRemoved?.Invoke(); } catch { }
         }
 
         private const int O_RDWR = 2;
         private const int O_NOCTTY = 0x100;
+        private const int O_NONBLOCK = 0x800;
         private const short POLLIN = 1;
         private const short POLLERR = 8;
         private const short POLLHUP = 0x10;
         private const short POLLNVAL = 0x20;
         private const int EINTR = 4;
+        private const int EAGAIN = 11;
 
         [StructLayout(LayoutKind.Sequential)]
         private struct PollFd

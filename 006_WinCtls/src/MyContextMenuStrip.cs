@@ -37,12 +37,6 @@ namespace WinCtls
             Renderer = new MenuRenderer(this);
         }
 
-        public MyContextMenuStrip(IContainer container)
-            : base(container)
-        {
-            Renderer = new MenuRenderer(this);
-        }
-
         #region 属性
 
         [Category("附加属性"), Description("菜单背景色")]

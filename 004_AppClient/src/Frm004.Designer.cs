@@ -1,5 +1,5 @@
 namespace AppClient {
-    partial class Frm006 {
+    partial class Frm004 {
         /// <summary>
         /// Required designer variable.
         /// </summary>

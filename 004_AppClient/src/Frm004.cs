@@ -1,6 +1,6 @@
 /*
- * Shows the power-on delay and the input noise gate threshold from the shared device model
- * CSysMess.Dm, and writes each edit back to that model before sending it to the device. Delay
+ * Shows the power-on delay and the input noise gate threshold from the current device's DevMess
+ * (its RemOut and noise-gate modules), and writes each edit back to that model before sending it to the device. Delay
  * edits wait for tm_Rem, which the designer sets to 150 ms and syncs to this form, so a burst of
  * edits is sent once. Noise gate edits are sent at once on every change.
  */
@@ -10,8 +10,10 @@ using DevOpt;
 using WinCtls;
 
 namespace AppClient {
-    public partial class Frm006 : BaseForm {
-        public Frm006() {
+    public partial class Frm004 : BaseForm {
+        private DevMess Dev { get { return CSysMess.CurDevRow["mess"] as DevMess; } }
+
+        public Frm004() {
             InitializeComponent();
             // Setting Places to 0 replaces the designer's one decimal place, so the spinners show
             // whole numbers, which matches the short casts used when saving.
@@ -25,24 +27,24 @@ namespace AppClient {
 
         public void RefreshForm() {
             //开机延时
-            this.TimeOn.Value = CSysMess.Dm.RemDelay.TimeOn;
+            this.TimeOn.Value = Dev.RemOutList["Out"].RemOut.TimeOn;
 
             //输入噪声
-            this.upTxt_Ng.Value = CSysMess.Dm.NoiseGate.Thd;
+            this.upTxt_Ng.Value = Dev.NoiseGateList["In"].RmsDrc.Thrd;
         }
 
         /// <summary>
-        /// The cast to short drops any fraction, so 12.7 is stored as 12.
+        /// The cast to ushort drops any fraction, so 12.7 is stored as 12.
         /// </summary>
         private void rem_ValueChanged(object sender, EventArgs e) {
             UpDownText txt = sender as UpDownText;
 
             switch(txt.Name) {
                 case "TimeOff":
-                    CSysMess.Dm.RemDelay.TimeOff = (short)txt.Value;
+                    Dev.RemOutList["Out"].RemOut.TimeOff = (ushort)txt.Value;
                     break;
                 case "TimeOn":
-                    CSysMess.Dm.RemDelay.TimeOn = (short)txt.Value;
+                    Dev.RemOutList["Out"].RemOut.TimeOn = (ushort)txt.Value;
                     break;
             }
 
@@ -58,14 +60,14 @@ namespace AppClient {
             this.tm_Rem.Enabled = false;
 
             byte[] buffer = null;
-            AmFunBuild.RemDelaySet(CSysMess.Dm.DevInfo.ProId, CSysMess.Dm.RemDelay, true, ref buffer);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, Dev.RemOutList["Out"], 19, false);
         }
 
         private void upTxt_Ng_ValueChanged(object sender, EventArgs e) {
-            CSysMess.Dm.NoiseGate.Thd = (short)upTxt_Ng.Value;
+            Dev.NoiseGateList["In"].RmsDrc.Thrd = upTxt_Ng.Value;
             
             byte[] buffer = null;
-            AmFunBuild.NoiseGateSet(CSysMess.Dm.DevInfo.ProId, CSysMess.Dm.NoiseGate, true, ref buffer);
+            FrameBuild.BuildFrame(CSysMess.CurDevRow, Dev.NoiseGateList["In"], 19, false);
         }
 
         private void btn_Close_Click(object sender, EventArgs e) {
