@@ -14,6 +14,12 @@ namespace AppClient
         /// </summary>
         protected CMoveControl CMoveControl = new CMoveControl();
 
+        public BaseForm()
+        {
+            // 过程条等窗体在设计器里把背景设为透明
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         protected override void OnLoad(EventArgs e)
         {
             // 同 Win8Base：装入时套用语言文字（管理员另有维护菜单）

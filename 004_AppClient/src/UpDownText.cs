@@ -36,6 +36,7 @@ namespace AppClient
             txt.BorderStyle = BorderStyle.None;
             txt.Multiline = false;
             txt.BackColor = _baseColor;
+            txt.TabStop = false;
             txt.KeyDown += new KeyEventHandler(txt_KeyDown);
             txt.KeyPress += new KeyPressEventHandler(txt_KeyPress);
             txt.MouseWheel += new MouseEventHandler(txt_MouseWheel);
@@ -307,6 +308,13 @@ namespace AppClient
         {
             base.OnResize(e);
             LayoutText();
+        }
+
+        // 输入框是否参与 Tab 切换跟随本控件的 TabStop
+        protected override void OnTabStopChanged(EventArgs e)
+        {
+            base.OnTabStopChanged(e);
+            txt.TabStop = TabStop;
         }
 
         protected override void OnMouseDown(MouseEventArgs e)

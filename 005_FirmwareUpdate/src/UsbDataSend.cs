@@ -26,10 +26,11 @@ namespace FirmwareUpdate
         public static event DeviceRemovedHandler OnDeviceRemoved;
 
         private static readonly object _lock = new object();
-        private static int _fd = -1;
+        private static volatile int _fd = -1;
         private static string _port;
         private static bool _running;
-        private static int _gen;
+        private static volatile int _gen;
+        private static volatile int _conn;
 
         /// <summary>
         /// Reads the device path from config.xml and starts the send thread once.
@@ -81,6 +82,7 @@ namespace FirmwareUpdate
                 if (fd < 0)
                     return false;
                 _fd = fd;
+                _conn++;
                 return true;
             }
         }
@@ -101,7 +103,7 @@ namespace FirmwareUpdate
         {
             byte[] buf = new byte[4096];
             List<byte> rec = new List<byte>();
-            int recFd = -1;
+            int recConn = -1;
             while (gen == _gen)
             {
                 int fd = _fd;
@@ -110,11 +112,11 @@ namespace FirmwareUpdate
                     Thread.Sleep(5);
                     continue;
                 }
-                if (fd != recFd)
+                if (_conn != recConn)
                 {
                     // Bytes of an earlier connection never join a frame of this one.
                     rec.Clear();
-                    recFd = fd;
+                    recConn = _conn;
                 }
                 byte[] frame;
                 if (DevFrameList.TryDequeue(out frame))
