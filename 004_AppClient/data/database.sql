@@ -84,7 +84,8 @@ INSERT INTO DevList (proid, devname, unit, isuse) VALUES
 (143, 'Car DSP 4CH', 'CD4', 'T');
 
 -- Module table: 4 outputs × (GAIN, PEQ×7, DELAY, HPF, LPF, OUTMODE) + master gain, input noise
--- gate, three boosters and the single-instance modes. OUTMODE rows are in Out0..Out3 order,
+-- gate, three boosters, the single-instance modes and the routing matrix (MIXERS: one input
+-- bit mask per HPF output, all off at start). OUTMODE rows are in Out0..Out3 order,
 -- matching the entries of the OUTMODE Site/Side/Speaker lists below.
 INSERT INTO ModIndex (proid, mdindex, module, channel, xh, funget) VALUES
 (143, 1, 'GAIN', 'Out0', 0, 5),
@@ -143,7 +144,8 @@ INSERT INTO ModIndex (proid, mdindex, module, channel, xh, funget) VALUES
 (143, 54, 'BOOSTER', 'Bass', 0, 18),
 (143, 55, 'AUXMODE', 'ALL', 0, 18),
 (143, 56, 'IN_MODE', 'ALL', 0, 18),
-(143, 57, 'REMOUT', 'Out', 0, 18);
+(143, 57, 'REMOUT', 'Out', 0, 18),
+(143, 58, 'MIXERS', 'ALL', 0, 18);
 
 -- Default values. Numbers with decimals use '.'; comma lists give one entry per PEQ band
 -- (PEQ Fc) or per OUTMODE row (Site/Side/Speaker).
@@ -260,7 +262,7 @@ INSERT INTO SysLang (langid, frm, cname, ctext, tptext, lbltext, texttype, ctype
 ('L001', 'FrmMessBox', 'M0005', '确定将存档加载到设备吗？', '', '', 2, 'MessageBox'),
 ('L001', 'FrmMessBox', 'M0006', '保存成功！', '', '', 2, 'MessageBox'),
 ('L001', 'FrmMessBox', 'M0010', '该位置已有存档，确定覆盖吗？', '', '', 2, 'MessageBox'),
-('L001', 'FrmMessBox', 'M0011', '确定切换到参量均衡模式吗？', '', '', 2, 'MessageBox'),
+('L001', 'FrmMessBox', 'M0011', '切换到图示均衡模式将复位当前通道的EQ，确定吗？', '', '', 2, 'MessageBox'),
 ('L001', 'FrmMessBox', 'M0012', '确定切换分频模式吗？', '', '', 2, 'MessageBox'),
 ('L001', 'FrmMessBox', 'M0013', '确定联调该通道吗？它将复制当前通道的分频、增益和EQ设置。', '', '', 2, 'MessageBox'),
 ('L001', 'FrmMessBox', 'M0014', '是否保存当前存档到设备？', '', '', 2, 'MessageBox'),
@@ -344,7 +346,7 @@ INSERT INTO SysLang (langid, frm, cname, ctext, tptext, lbltext, texttype, ctype
 ('L003', 'FrmMessBox', 'M0005', 'Load the preset into the device?', '', '', 2, 'MessageBox'),
 ('L003', 'FrmMessBox', 'M0006', 'Saved.', '', '', 2, 'MessageBox'),
 ('L003', 'FrmMessBox', 'M0010', 'This preset slot is in use. Overwrite it?', '', '', 2, 'MessageBox'),
-('L003', 'FrmMessBox', 'M0011', 'Switch to parametric EQ mode?', '', '', 2, 'MessageBox'),
+('L003', 'FrmMessBox', 'M0011', 'Switching to graphic EQ mode resets the EQ of this channel. Continue?', '', '', 2, 'MessageBox'),
 ('L003', 'FrmMessBox', 'M0012', 'Change the crossover mode?', '', '', 2, 'MessageBox'),
 ('L003', 'FrmMessBox', 'M0013', 'Link this channel? It takes the crossover, gain and EQ settings of the selected channel.', '', '', 2, 'MessageBox'),
 ('L003', 'FrmMessBox', 'M0014', 'Save the current preset in the device before closing?', '', '', 2, 'MessageBox'),

@@ -1013,9 +1013,10 @@ namespace AppClient
 
         /// <summary>
         /// Restores every output's HPF, LPF and output mode from the device table
-        /// CurDevRow["defdt"]. Each parameter is one row whose defvalue lists one comma-separated
-        /// value per channel, used in key order. Example: with Type "1,1,2,2", the third HPF key
-        /// gets type 2.
+        /// CurDevRow["defdt"]. Each HPF/LPF parameter holds one default shared by every output (as
+        /// DevHelper reads it), so j stays 0 in the filter loop; the OUTMODE Site/Side/Speaker rows
+        /// list one value per output, used in key order. Example: with Speaker "4,4,2,2", the third
+        /// output-mode key gets speaker 2.
         /// </summary>
         private void ts_Default_Click(object sender, EventArgs e)
         {
@@ -1056,7 +1057,6 @@ namespace AppClient
                 _tempDic.Enqueue(dff);
                 dff = FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.LpfList[k0], 19);
                 _tempDic.Enqueue(dff);
-                j++;
             }
 
             DataRow[] r7 = dt0.Select("module='OUTMODE' and parmname='Site'");

@@ -716,6 +716,7 @@ namespace AppClient
 
             Frm004 dialog = new Frm004();
             dialog.ShowDialog();
+            RefreshForm();//噪声门也显示在 Frm005
         }
 
         /// <summary>

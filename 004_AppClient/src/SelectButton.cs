@@ -7,7 +7,7 @@ namespace AppClient
 {
     /// <summary>
     /// 两态图片按钮：Selected 选用 SelectedImage/SelectHoverImage，否则 NormalImage/NormalHoverImage；
-    /// IsEnabled 为 false 时显示 DisEnableImage。Selected 由调用方设置。
+    /// IsEnabled 为 false 时显示 DisEnableImage。点击时先切换 Selected 再触发 Click，调用方也可直接设置。
     /// </summary>
     public class SelectButton : PictureBox
     {
@@ -123,6 +123,7 @@ namespace AppClient
         protected override void OnClick(EventArgs e)
         {
             if (!_isEnabled) return;
+            Selected = !_selected;
             base.OnClick(e);
             if (_dialogResult != DialogResult.None)
             {

@@ -15,7 +15,7 @@ namespace WinCtls
         public enum EqStyle { Default, Normal, Single }
         public enum OprateType { PEQ, GEQ, one_third }
         public enum PointStyle { Circle, Rect, Round }
-        public enum Select { Eq, Peq }
+        public new enum Select { Eq, Peq }
 
         /// <summary>
         /// 一个 PEQ 段（峰值滤波器）

@@ -37,6 +37,22 @@ namespace WinCtls
             Renderer = new MenuRenderer(this);
         }
 
+        private Control _sourceControl;
+
+        /// <summary>
+        /// 打开菜单的控件：Show(control, x, y) 时记下（Mono 的 ContextMenuStrip 不记），否则为基类所记
+        /// </summary>
+        public new Control SourceControl { get { return _sourceControl ?? base.SourceControl; } }
+
+        /// <summary>
+        /// 在 control 的 (x, y) 处打开菜单，并记下 control 为 SourceControl
+        /// </summary>
+        public new void Show(Control control, int x, int y)
+        {
+            _sourceControl = control;
+            base.Show(control, x, y);
+        }
+
         #region 属性
 
         [Category("附加属性"), Description("菜单背景色")]

@@ -74,6 +74,17 @@ namespace WinCtls
             set { _controlBoxOffset = value; Invalidate(); }
         }
 
+        /// <summary>
+        /// Mono 在创建可见窗口的 CreateHandle 之中就触发 Load，此时还没记下窗口所属线程（InvokeRequired
+        /// 在任何线程都为 false），Load 里启动的线程调 Invoke 会直接在自己线程上执行、在那里建出的窗口再也
+        /// 收不到消息（如关不掉的过程条）。所以先在隐藏时建好句柄，再显示。
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            if (value && !IsHandleCreated) CreateHandle();
+            base.SetVisibleCore(value);
+        }
+
         private void UpdatePadding()
         {
             Padding = new Padding(_borderWidth, _captionHeight, _borderWidth, _borderWidth);

@@ -98,6 +98,20 @@ namespace AppClient.Tests
             }
         }
 
+        /// <summary>
+        /// The stand-in's live values of a module (read 5 or 18), asked with a blank body. A PEQ band
+        /// (fun 6) is checked this way: the stand-in keeps it by module index, which the channel read
+        /// of a reconnect (fun 14) does not look at.
+        /// </summary>
+        public T Stored<T>(T module, byte fun) where T : McuModule, new()
+        {
+            T ask = new T { Index = module.Index };
+            byte[] r = Device.Handle(DspDevice.BuildFrame((byte)Dev.BaseMode.ProductID, (byte)Dev.BaseMode.DevAddr, fun, ObjHelper.RawSerialize(ask)));
+            byte[] body = new byte[r.Length - 12];
+            Array.Copy(r, 8, body, 0, body.Length);
+            return (T)ObjHelper.RawDeserialize(body, new T());
+        }
+
         /// <summary>Runs an action on the UI thread.</summary>
         public void Ui(Action a) { Main.Invoke(a); }
         public T Ui<T>(Func<T> f) { return (T)Main.Invoke(f); }
