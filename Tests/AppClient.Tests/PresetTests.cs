@@ -392,14 +392,16 @@ namespace AppClient.Tests
             {
                 // press at (30,10) in the strip, drag the pointer to (600,350): the window follows
                 MovePanel strip = (MovePanel)AppFixture.Field(app.Main, "mpnl");
+                Point pointer = Point.Empty;
                 app.Ui(() =>
                 {
                     Mouse(strip, "OnMouseDown", 30, 10);
                     Cursor.Position = new Point(600, 350);
+                    pointer = Cursor.Position;
                     Mouse(strip, "OnMouseMove", 40, 20);
                     Mouse(strip, "OnMouseUp", 40, 20);
                 });
-                Assert.Equal(new Point(570, 340), app.Ui(() => app.Main.Location));
+                Assert.Equal(new Point(pointer.X - 30, pointer.Y - 10), app.Ui(() => app.Main.Location));
 
                 // Xvfb has no window manager to iconify the window: the state the form asked for
                 app.Handler(app.Main, "btn_Min_Click", AppFixture.Field(app.Main, "btn_Min"));
