@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DevOpt;
@@ -29,10 +28,10 @@ namespace AppClient.Tests
             UpdateFrm upd = null;
             Thread user = new Thread(() =>
             {
-                AppFixture.Wait(() => (upd = Application.OpenForms.OfType<UpdateFrm>().FirstOrDefault(f => f.Visible)) != null, 20000);
+                try { AppFixture.Wait(() => (upd = Application.OpenForms.OfType<UpdateFrm>().FirstOrDefault(f => f.Visible)) != null, 20000); }
+                catch (TimeoutException) { return; }
                 connectedMeanwhile = CSysMess.Connected;
-                MethodInfo close = typeof(UpdateFrm).GetMethod("btn_Close_Click", BindingFlags.Instance | BindingFlags.NonPublic);
-                upd.Invoke(new Action(() => close.Invoke(upd, new object[] { upd.Controls.Find("btn_Close", true)[0], EventArgs.Empty })));
+                app.Handler(upd, "btn_Close_Click", upd.Controls.Find("btn_Close", true)[0]);
             });
             user.IsBackground = true;
             user.Start();
@@ -50,6 +49,7 @@ namespace AppClient.Tests
                 File.Delete(xml);
                 File.Delete(Path.Combine(Application.StartupPath, "config.xml"));
             }
+            Assert.NotNull(upd);
             Assert.False(connectedMeanwhile);
             Assert.True(upd.IsDisposed);
             app.WaitOnline();
