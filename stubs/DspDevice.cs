@@ -5,7 +5,8 @@
  * with checksum = -(N + sum of the body words) mod 2^32. Every valid request addressed to this
  * device (or to FF FF) gets exactly one reply; nothing is sent unsolicited.
  * The device keeps what it is sent, per preset (0 = live parameters, n = stored preset n), keyed
- * by module index, and answers reads from that state. A read of something never written answers
+ * by module index (a PEQ band or an output's delay by channel, see PeqFirst), and answers reads
+ * from that state. A read of something never written answers
  * the request's own body (what the client asked with), a prefix-only read answers zeros.
  */
 using System;
@@ -27,6 +28,14 @@ namespace DspStub
         public byte DevAddr = 1;
         public byte[] Version = { 1, 0, 0, 0 };
         public string DevDate = "2019-10-29";
+        /// <summary>
+        /// This model's module layout (the ModIndex rows of product 143): the PEQ modules from
+        /// PeqFirst hold Bands bands of each output in turn, the DELAY modules from DelayFirst one
+        /// delay per output. A band or a delay is one value, written alone (code 6) or with its
+        /// channel or list (codes 15, 21), e.g. module 14 is band 2 of channel 1.
+        /// </summary>
+        public ushort PeqFirst = 5, DelayFirst = 33;
+        public int Outputs = 4, Bands = 7;
 
         private readonly object _lock = new object();
         // preset number -> (state key -> last body written)
@@ -138,9 +147,9 @@ namespace DspStub
                         return Overlay(body, stored, size);
                     }
                 case CHANNEL_PEQ_GET:
-                    return Overlay(body, Get(At(body, 0), "eq" + At(body, 1)), Math.Max(body.Length, 4 + 16 * At(body, 2)));
+                    return GetList(body, At(body, 2), 16, i => EqKey(At(body, 1), i));
                 case DELAYS_GET:
-                    return Overlay(body, Get(At(body, 0), "delays"), 4 + 8 * At(body, 1));
+                    return GetList(body, At(body, 1), 8, i => "delay" + i);
                 case PASSWORD_GET:
                     {
                         byte[] stored = Get(0, "pw");
@@ -159,11 +168,11 @@ namespace DspStub
                 case MCU_SET:
                     return Put(U16(body, 2), ModKey(fun, body), body);
                 case CHANNEL_PEQ_SET:
-                    return Put(At(body, 0), "eq" + At(body, 1), body);
+                    return PutList(body, At(body, 2), 16, i => EqKey(At(body, 1), i));
                 case DELAYS_SET:
-                    return Put(At(body, 0), "delays", body);
+                    return PutList(body, At(body, 1), 8, i => "delay" + i);
                 case EQ_RESET:
-                    _presets[0].Remove("eq" + At(body, 0));
+                    for (int i = 0; i < Bands; i++) _presets[0].Remove(EqKey(At(body, 0), i));
                     return 0;
                 case EQ_ALL_BYPASS:
                     return Put(0, "eqbp" + At(body, 0), body);
@@ -216,9 +225,39 @@ namespace DspStub
         }
 
         #region state
-        private static string ModKey(byte fun, byte[] body)
+        private string ModKey(byte fun, byte[] body)
         {
-            return (fun == AM_GET || fun == AM_SET ? "dsp" : "mcu") + U16(body, 0);
+            int m = U16(body, 0);
+            if (fun == MCU_GET || fun == MCU_SET) return "mcu" + m;
+            if (m >= PeqFirst && m < PeqFirst + Outputs * Bands) return EqKey((m - PeqFirst) / Bands, (m - PeqFirst) % Bands);
+            if (m >= DelayFirst && m < DelayFirst + Outputs) return "delay" + (m - DelayFirst);
+            return "dsp" + m;
+        }
+
+        private static string EqKey(int chn, int band) { return "eq" + chn + "." + band; }
+
+        /// <summary>Keeps each record of a channel or list body (after its prefix word) under its own key.</summary>
+        private uint PutList(byte[] body, int count, int size, Func<int, string> key)
+        {
+            for (int i = 0; i < count && 4 + size * (i + 1) <= body.Length; i++)
+            {
+                byte[] rec = new byte[4 + size];
+                Array.Copy(body, 4 + size * i, rec, 4, size);
+                if (Put(At(body, 0), key(i), rec) != 0) return 1;
+            }
+            return 0;
+        }
+
+        /// <summary>Reply to a channel or list read: the request, with each kept record in its place.</summary>
+        private byte[] GetList(byte[] body, int count, int size, Func<int, string> key)
+        {
+            byte[] r = Overlay(body, null, Math.Max(body.Length, 4 + size * count));
+            for (int i = 0; i < count; i++)
+            {
+                byte[] stored = Get(At(body, 0), key(i));
+                if (stored != null) Array.Copy(stored, 4, r, 4 + size * i, size);
+            }
+            return r;
         }
 
         private byte[] Get(int preset, string key)

@@ -99,9 +99,8 @@ namespace AppClient.Tests
         }
 
         /// <summary>
-        /// The stand-in's live values of a module (read 5 or 18), asked with a blank body. A PEQ band
-        /// (fun 6) is checked this way: the stand-in keeps it by module index, which the channel read
-        /// of a reconnect (fun 14) does not look at.
+        /// The stand-in's live values of a module (read 5 or 18), asked with a blank body: a check
+        /// without the cost of a reconnect.
         /// </summary>
         public T Stored<T>(T module, byte fun) where T : McuModule, new()
         {

@@ -30,11 +30,12 @@ namespace AppClient.Tests
                 Type(Box(sp), "115.6");
                 Sent();
                 Assert.Equal(3.4f, app.Dev.DelayList["Out1"].Delay.Time);
-                Assert.Equal(3.4f, Stored(app.Dev.DelayList["Out1"]), 3);
+                app.Reconnect();
+                Assert.Equal(3.4f, app.Dev.DelayList["Out1"].Delay.Time, 3);
             }
             finally
             {
-                Type(Box(sp), "0");
+                Type(Box(Speaker("Out1")), "0");
                 Sent();
             }
         }
@@ -279,10 +280,8 @@ namespace AppClient.Tests
         }
 
         /// <summary>
-        /// The delay the stand-in holds for an output's DELAY module, read with fun 5. The
-        /// program reads delays back only as the fun 20 list, which the stand-in keeps apart from
-        /// single-module writes, so a reconnect cannot show a fun 6 delay. The request carries -1,
-        /// which the stand-in would echo if it held nothing.
+        /// The delay the stand-in holds for an output's DELAY module, read with fun 5 (no
+        /// reconnect). The request carries -1, which the stand-in would echo if it held nothing.
         /// </summary>
         private float Stored(ProDelay delay)
         {

@@ -41,12 +41,13 @@ namespace AppClient.Tests
                 Settle();
                 Assert.Equal(4.5f, app.Ui(() => Curve.MainPeqList[2].Gain));
                 Assert.Equal(4.5f, app.Dev.PeqList["Out1"][2].Peq.Gain);
-                Assert.Equal(4.5f, app.Stored(Bands[2], 5).Peq.Gain);
-                Assert.Equal(4.5f, app.Stored(app.Dev.PeqList["Out1"][2], 5).Peq.Gain);
+                app.Reconnect();
+                Assert.Equal(4.5f, Bands[2].Peq.Gain);
+                Assert.Equal(4.5f, app.Dev.PeqList["Out1"][2].Peq.Gain);
             }
             finally
             {
-                Type(gain, "0");
+                Type(Ctl<UpDownText>(Slider(2), "upText_Gain"), "0");
                 Settle();
                 AppCommon.AmLink.Remove("Out0,Out1");
             }
@@ -175,7 +176,7 @@ namespace AppClient.Tests
                 asked();
                 Assert.Equal(3f, Bands[0].Peq.Gain);
                 Assert.Equal(EqualizerList.OprateType.PEQ, app.Ui(() => Curve.EqType));
-                Assert.NotNull(Live("eq0"));       // no reset reached the device
+                Assert.NotNull(Live("eq0.1"));       // no reset reached the device
             }
             finally { ResetEq(); }
         }

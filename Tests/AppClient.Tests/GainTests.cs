@@ -127,7 +127,7 @@ namespace AppClient.Tests
             Assert.Equal((byte)0, app.Dev.HpfList["Out2"].Hlpf.Bypass);
             Assert.Equal(9000u, app.Dev.LpfList["Out2"].Hlpf.Fc);
             Assert.Equal(-9f, app.Dev.GainList["Out2"].Gain.Value);
-            Assert.Equal(4.5f, app.Stored(app.Dev.PeqList["Out2"][2], 5).Peq.Gain);
+            Assert.Equal(4.5f, app.Dev.PeqList["Out2"][2].Peq.Gain);
             Assert.Empty(AppCommon.AmLink);
         }
 
