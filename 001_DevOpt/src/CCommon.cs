@@ -17,14 +17,7 @@ namespace DevOpt
         /// </summary>
         public static string ByteArrToStr(byte[] data, int len)
         {
-            if (data == null) return "";
-            len = Math.Min(len, data.Length);
-            StringBuilder sb = new StringBuilder(len * 2);
-            for (int i = 0; i < len; i++)
-            {
-                sb.Append(data[i].ToString("X2"));
-            }
-            return sb.ToString();
+            return ByteToString(data, len).Replace(" ", "");
         }
 
         /// <summary>
@@ -32,15 +25,8 @@ namespace DevOpt
         /// </summary>
         public static string ByteToString(byte[] data, int len)
         {
-            if (data == null) return "";
-            len = Math.Min(len, data.Length);
-            StringBuilder sb = new StringBuilder(len * 3);
-            for (int i = 0; i < len; i++)
-            {
-                if (i > 0) sb.Append(' ');
-                sb.Append(data[i].ToString("X2"));
-            }
-            return sb.ToString();
+            if (data == null || len <= 0) return "";
+            return BitConverter.ToString(data, 0, Math.Min(len, data.Length)).Replace('-', ' ');
         }
 
         /// <summary>

@@ -84,8 +84,8 @@ namespace DevOpt
                     case CFunIndex.PL_FUN_AM_GET:
                     case CFunIndex.FUN_MCU_GET:
                         RestoreAudio(key, mdindex, frame, offset, bm.FunIndex);
-                        // 返回帧带回的预设号不留在模型里，模型的 Pindex 始终跟随 PresetIndex
-                        dm.PresetIndex = dm.PresetIndex;
+                        // 返回帧带回的预设号（数据体第 3、4 字节）不留在模型里，模型的 Pindex 始终跟随 PresetIndex
+                        if (BitConverter.ToUInt16(frame, offset + 2) != dm.PresetIndex) dm.PresetIndex = dm.PresetIndex;
                         if (RecAckEvents != null) RecAckEvents(key, 0);
                         break;
 
