@@ -151,10 +151,10 @@ INSERT INTO ModIndex (proid, mdindex, module, channel, xh, funget) VALUES
 -- (PEQ Fc) or per OUTMODE row (Site/Side/Speaker).
 INSERT INTO Param (proid, module, parmname, chntype, minvalue, maxvalue, fixedval, defvalue, enable) VALUES
 (143, 'GAIN', 'Mute', 'Out', NULL, NULL, NULL, '0', 'T'),
-(143, 'GAIN', 'Phase', 'Out', NULL, NULL, NULL, '0', 'T'),
+(143, 'GAIN', 'Phase', 'Out', NULL, NULL, NULL, '1', 'T'),
 (143, 'GAIN', 'Gain', 'Out', NULL, NULL, NULL, '0', 'T'),
 (143, 'MCUGAIN', 'Mute', 'Out', NULL, NULL, NULL, '0', 'T'),
-(143, 'MCUGAIN', 'Phase', 'Out', NULL, NULL, NULL, '0', 'T'),
+(143, 'MCUGAIN', 'Phase', 'Out', NULL, NULL, NULL, '1', 'T'),
 (143, 'MCUGAIN', 'Gain', 'Out', NULL, NULL, NULL, '0', 'T'),
 (143, 'PEQ', 'Fc', 'Out', NULL, NULL, NULL, '63,160,400,1000,2500,6300,16000', 'T'),
 (143, 'PEQ', 'Bypass', 'Out', NULL, NULL, NULL, '0', 'T'),

@@ -296,8 +296,8 @@ namespace AppClient
 
         /// <summary>
         /// Sends the released bar's gain. It then copies that bar's mute and value to the other
-        /// members of the group holding _chn and sends each of them. Example: AmLink
-        /// {"Out0,Out1,Out3"}, _chn Out0, Out0 released at -12: Out0 is sent, then Out1 and Out3
+        /// members of the group holding that bar and sends each of them. Example: AmLink
+        /// {"Out0,Out1,Out3"}, Out0 released at -12: Out0 is sent, then Out1 and Out3
         /// take -12 and Out0's mute and are sent.
         /// </summary>
         private void tb_BarMouseUp(object sender, MouseEventArgs e)
@@ -309,7 +309,7 @@ namespace AppClient
             foreach (string l in AppCommon.AmLink)
             {
                 string l1 = l;
-                if (!l1.Contains(_chn)) continue;
+                if (!l1.Contains(pb.Name)) continue;
                 string[] r = l1.Split(',');
                 foreach (string r1 in r)
                 {
@@ -340,8 +340,8 @@ namespace AppClient
         }
 
         /// <summary>
-        /// Mute uses the same link copy as tb_BarMouseUp. The group is picked by _chn, the clicked
-        /// bar is skipped, and every other member takes both mute and value and is sent.
+        /// Mute uses the same link copy as tb_BarMouseUp. The group is the one holding the clicked
+        /// bar, which is skipped, and every other member takes both mute and value and is sent.
         /// </summary>
         private void tb_MuteButtonClick(object sender, EventArgs e)
         {
@@ -352,7 +352,7 @@ namespace AppClient
             foreach (string l in AppCommon.AmLink)
             {
                 string l1 = l;
-                if (!l1.Contains(_chn)) continue;
+                if (!l1.Contains(rt.Name)) continue;
                 string[] r = l1.Split(',');
                 foreach (string r1 in r)
                 {
@@ -382,7 +382,7 @@ namespace AppClient
             foreach (string l in AppCommon.AmLink)
             {
                 string l1 = l;
-                if (!l1.Contains(_chn)) continue;
+                if (!l1.Contains(pb.Name)) continue;
                 string[] r = l1.Split(',');
                 foreach (string r1 in r)
                 {
@@ -440,16 +440,15 @@ namespace AppClient
                 FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[tm_Send.Channel], 6, false);
 
                 // Linked members are synced from the timed channel and sent here, because
-                // tb_ValueChanged only updated them locally. The sender is skipped by comparing
-                // with _chn, not with tm_Send.Channel.
+                // tb_ValueChanged only updated them locally. The timed channel itself is skipped.
                 foreach (string l in AppCommon.AmLink)
                 {
                     string l1 = l;
-                    if (!l1.Contains(_chn)) continue;
+                    if (!l1.Contains(tm_Send.Channel)) continue;
                     string[] r = l1.Split(',');
                     foreach (string r1 in r)
                     {
-                        if (r1 == _chn) continue;
+                        if (r1 == tm_Send.Channel) continue;
                         mess.GainList[r1].Gain.Mute = mess.GainList[tm_Send.Channel].Gain.Mute;
                         mess.GainList[r1].Gain.Value = mess.GainList[tm_Send.Channel].Gain.Value;
                         FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.GainList[r1], 6, false);

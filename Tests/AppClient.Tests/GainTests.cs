@@ -63,8 +63,9 @@ namespace AppClient.Tests
             Assert.Equal(-12.5f, Bar("Out1").Value);
             app.Reconnect();
             Gain g0 = app.Dev.GainList["Out0"].Gain, g1 = app.Dev.GainList["Out1"].Gain;
-            Assert.Equal(new object[] { -12.5f, (byte)1, (byte)1 }, new object[] { g0.Value, g0.Mute, g0.Phase });
-            Assert.Equal(new object[] { -12.5f, (byte)1, (byte)0 }, new object[] { g1.Value, g1.Mute, g1.Phase });
+            // phase starts at 0° (1) and is not copied to the group
+            Assert.Equal(new object[] { -12.5f, (byte)1, (byte)0 }, new object[] { g0.Value, g0.Mute, g0.Phase });
+            Assert.Equal(new object[] { -12.5f, (byte)1, (byte)1 }, new object[] { g1.Value, g1.Mute, g1.Phase });
             Assert.Equal(-12.5f, Bar("Out1").Value);
             Assert.Equal((byte)1, Bar("Out1").MuteValue);
 
@@ -79,6 +80,33 @@ namespace AppClient.Tests
             app.Reconnect();
             Assert.Equal(new[] { 0f, 0f }, new[] { app.Dev.GainList["Out0"].Gain.Value, app.Dev.GainList["Out1"].Gain.Value });
             Assert.Equal(new byte[] { 0, 0 }, new[] { app.Dev.GainList["Out0"].Gain.Mute, app.Dev.GainList["Out1"].Gain.Mute });
+
+            // Out0 selected, Out0 + Out2 linked: an edit of Out1 stays on Out1, one of Out2 reaches Out0
+            AppCommon.AmLink.Add("Out0,Out2");
+            MyNiceTextBar out1 = Bar("Out1"), out2 = Bar("Out2");
+            float[] group = { bar.Value, out2.Value };
+            app.Ui(() => out1.Value = -30f);
+            app.Handler(page, "tb_ValueChanged", out1);
+            Thread.Sleep(400);
+            Press(out1, "btn_Mute");
+            Assert.Equal(group, new[] { bar.Value, out2.Value });
+            app.Ui(() => out2.Value = -20f);
+            app.Handler(page, "tb_ValueChanged", out2);
+            Thread.Sleep(400);
+            app.WaitSent();
+            app.Reconnect();
+            Gain[] g = new[] { "Out0", "Out1", "Out2" }.Select(c => app.Dev.GainList[c].Gain).ToArray();
+            Assert.Equal(new[] { -20f, -30f, -20f }, g.Select(x => x.Value));
+            Assert.Equal(new byte[] { 0, 1, 0 }, g.Select(x => x.Mute));
+            Press(Bar("Out1"), "btn_Mute");
+            foreach (string c in new[] { "Out0", "Out1", "Out2" })
+            {
+                MyNiceTextBar b = Bar(c);
+                app.Ui(() => b.Value = 0);
+                app.Handler(page, "tb_BarMouseUp", b, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            }
+            app.WaitSent();
+            AppCommon.AmLink.Clear();
         }
 
         [Fact]
