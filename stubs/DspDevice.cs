@@ -7,7 +7,9 @@
  * The device keeps what it is sent, per preset (0 = live parameters, n = stored preset n), keyed
  * by module index (a PEQ band or an output's delay by channel, see PeqFirst), and answers reads
  * from that state. A read of something never written answers
- * the request's own body (what the client asked with), a prefix-only read answers zeros.
+ * the request's own body (what the client asked with), a prefix-only read answers zeros. Code 17
+ * sets the Bypass flag of every band of its channel; a band never written keeps that flag alone
+ * (BandBypass + 1 bytes, a length no frame body has) and answers the request with it.
  */
 using System;
 using System.Collections.Generic;
@@ -36,6 +38,8 @@ namespace DspStub
         /// </summary>
         public ushort PeqFirst = 5, DelayFirst = 33;
         public int Outputs = 4, Bands = 7;
+        /// <summary>Offset of a band's Bypass byte in its kept record (after the 4-byte prefix, Fc, Gain and Q).</summary>
+        private const int BandBypass = 16;
 
         private readonly object _lock = new object();
         // preset number -> (state key -> last body written)
@@ -175,7 +179,13 @@ namespace DspStub
                     for (int i = 0; i < Bands; i++) _presets[0].Remove(EqKey(At(body, 0), i));
                     return 0;
                 case EQ_ALL_BYPASS:
-                    return Put(0, "eqbp" + At(body, 0), body);
+                    for (int i = 0; i < Bands; i++)
+                    {
+                        byte[] band = Get(0, EqKey(At(body, 0), i)) ?? new byte[BandBypass + 1];
+                        band[BandBypass] = At(body, 1);
+                        Put(0, EqKey(At(body, 0), i), band);
+                    }
+                    return 0;
                 case PASSWORD_SET:
                     return Put(0, "pw", body);
                 case PRESET_INFO_SET:
@@ -255,7 +265,8 @@ namespace DspStub
             for (int i = 0; i < count; i++)
             {
                 byte[] stored = Get(At(body, 0), key(i));
-                if (stored != null) Array.Copy(stored, 4, r, 4 + size * i, size);
+                if (stored != null && stored.Length == BandBypass + 1) r[size * i + BandBypass] = stored[BandBypass];
+                else if (stored != null) Array.Copy(stored, 4, r, 4 + size * i, size);
             }
             return r;
         }
@@ -296,7 +307,8 @@ namespace DspStub
         {
             byte[] r = new byte[size];
             Array.Copy(request, r, Math.Min(size, request.Length));
-            if (stored != null && stored.Length > 4) Array.Copy(stored, 4, r, 4, Math.Min(size, stored.Length) - 4);
+            if (stored != null && stored.Length == BandBypass + 1) r[BandBypass] = stored[BandBypass];
+            else if (stored != null && stored.Length > 4) Array.Copy(stored, 4, r, 4, Math.Min(size, stored.Length) - 4);
             return r;
         }
 

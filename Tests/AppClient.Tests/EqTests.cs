@@ -76,6 +76,7 @@ namespace AppClient.Tests
         [Fact]
         public void Bypass_OneBand_ThenTheWholeChannel()
         {
+            ResetEq();
             EqControl eqc = Slider(3);
             Control bp = Ctl<Control>(eqc, "btn_Bp");
             app.Handler(eqc, "btn_Bypass_Click", bp);
@@ -87,22 +88,25 @@ namespace AppClient.Tests
             app.WaitSent();
             Assert.Equal((byte)0, app.Stored(Bands[3], 5).Peq.Bypass);
 
+            // the whole channel, over one band bypassed alone: the device keeps it in every band
+            app.Handler(eqc, "btn_Bypass_Click", bp);
             MyBaseButton all = Ctl<MyBaseButton>(F5, "btn_Bypass");
             try
             {
                 app.Handler(F5, "btn_Bypass_Click", all);
                 app.WaitSent();
                 Assert.All(Bands, b => Assert.Equal((byte)1, b.Peq.Bypass));
+                app.Reconnect();
+                Assert.All(Bands, b => Assert.Equal((byte)1, b.Peq.Bypass));
                 Assert.True(app.Ui(() => Curve.AllByPass));
                 Assert.Equal(Color.Red, app.Ui(() => all.ForeColor));
-                Assert.Equal(new byte[] { 0, 1, 0, 0 }, Live("eqbp0"));
             }
             finally
             {
                 app.Handler(F5, "btn_Bypass_Click", all);
                 app.WaitSent();
             }
-            Assert.Equal(new byte[] { 0, 0, 0, 0 }, Live("eqbp0"));
+            app.Reconnect();
             Assert.All(Bands, b => Assert.Equal((byte)0, b.Peq.Bypass));
             Assert.Equal(Color.DarkGray, app.Ui(() => all.ForeColor));
         }
