@@ -576,7 +576,7 @@ namespace AppClient
                             if (!exists)
                             {
                                 //将当前PC下载到MCU
-                                if (_fac.CurrentPreset > 1 && _fac.CurrentPreset < 32)
+                                if (_fac.CurrentPreset >= 1 && _fac.CurrentPreset < 32)
                                 {
                                     AppCommon.TbCurrPreset(mess, _fac.Presets[_fac.CurrentPreset]);
                                     mess.CurrentPreset = _fac.CurrentPreset;
@@ -753,6 +753,7 @@ namespace AppClient
             _tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, 5, dev.PresetIndex, false);
             ProPresetLoad ppl = new ProPresetLoad();
             ppl.LoadNo = 1;
+            dev.CurrentPreset = 1;
             DataFrame df = FrameBuild.BuildFrame(CSysMess.CurDevRow, ppl, (byte)11);
             _tempDic.Enqueue(df);
             Queue<DataFrame> mcus = AppCommon.GetMcuParam(CSysMess.CurDevRow, 18);
@@ -813,12 +814,11 @@ namespace AppClient
                 if (Convert.ToUInt32(CSysMess.CurDevRow["proid"].ToString()) != _fac.ProId) return;
                 dev.Aarhive[20] = AppCommon.BuildArchive(CSysMess.CurDevRow);
 
+                if (dev.Online && AppCommon.ShowYesNoQuestion("M0005") != DialogResult.Yes) return;
                 AppCommon.TbCurrPreset(dev, _fac.Presets[0]);
 
                 if (dev.Online)
                 {
-                    if (AppCommon.ShowYesNoQuestion("M0005") != DialogResult.Yes) return;
-
                     _tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, 6, 0, false);
                     Queue<DataFrame> queues = new Queue<DataFrame>();
                     AppCommon.TbCurrMcuPreset(dev, _fac.McuPreset);

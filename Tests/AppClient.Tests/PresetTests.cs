@@ -130,6 +130,8 @@ namespace AppClient.Tests
         {
             float live = app.Dev.GainList["Out0"].Gain.Value;
             SetDevice(1, -6f);
+            app.Dev.CurrentPreset = 3;          // as after a recall of preset 3
+            app.Ui(() => page.RefreshForm());
             try
             {
                 Func<string> asked = app.Answer("btn_Yes");
@@ -138,6 +140,8 @@ namespace AppClient.Tests
                 WaitDone(app.Main);
                 Assert.Equal(-6f, app.Dev.GainList["Out0"].Gain.Value);
                 Assert.Equal(-6f, GainBar("Out0").Value);
+                Assert.Equal(1u, app.Dev.CurrentPreset);
+                Assert.Equal(Color.DarkGray, Button("l_3").ForeColor);
                 app.Reconnect();        // preset 1 is the device's live state now
                 Assert.Equal(-6f, app.Dev.GainList["Out0"].Gain.Value);
                 Assert.Equal(1u, app.Dev.CurrentPreset);
@@ -183,7 +187,14 @@ namespace AppClient.Tests
             string path = Write(f, "Set");
             try
             {
-                Func<string> asked = app.Answer("btn_Yes");
+                // answered No: neither the pages' model nor the device change
+                Func<string> asked = app.Answer("btn_No");
+                PickFile(path);
+                app.Handler(app.Main, "ts_Load_Click", Item("ts_Load"));
+                Assert.Contains(AppFixture.Text("M0005"), asked());
+                Assert.Equal(new[] { live, live }, new[] { app.Dev.GainList["Out0"].Gain.Value, DeviceGain(0) });
+
+                asked = app.Answer("btn_Yes");
                 PickFile(path);
                 app.Handler(app.Main, "ts_Load_Click", Item("ts_Load"));
                 Assert.Contains(AppFixture.Text("M0005"), asked());
@@ -264,13 +275,15 @@ namespace AppClient.Tests
         {
             float live = app.Dev.GainList["Out0"].Gain.Value;
             DevFactory f = Factory(143, 32);
+            f.Presets[1] = AppCommon.BuildArchive(CSysMess.CurDevRow);
+            f.Presets[1].OutGainList[Out0()].Gain.Value = -9f;
             f.Presets[2] = AppCommon.BuildArchive(CSysMess.CurDevRow);
             f.Presets[2].OutGainList[Out0()].Gain.Value = -11f;
             f.Presets[6] = AppCommon.BuildArchive(CSysMess.CurDevRow);
             f.Presets[6].OutGainList[Out0()].Gain.Value = -2f;
             f.PresetNames[2] = "a";
             f.PresetNames[6] = "b";
-            f.CurrentPreset = 2;
+            f.CurrentPreset = 1;                // as exported from a new device
             f.BootPreset = 6;
             string path = Write(f, "Sets");
             try
@@ -279,16 +292,17 @@ namespace AppClient.Tests
                 app.Handler(app.Main, "btn_LoadAll_Click", Item("btn_LoadAll"));
                 WaitDone(app.Main);
                 app.WaitSent();         // the load of the current preset (fun 11) goes after the batch
-                Assert.Equal(new object[] { -11f, "2", -2f, "6" }, new object[] { DeviceGain(2), DeviceName(2), DeviceGain(6), DeviceName(6) });
-                Assert.Equal(-11f, GainBar("Out0").Value);
+                Assert.Equal(new object[] { -9f, -11f, "2", -2f, "6" }, new object[] { DeviceGain(1), DeviceGain(2), DeviceName(2), DeviceGain(6), DeviceName(6) });
+                Assert.Equal(-9f, GainBar("Out0").Value);
                 app.Reconnect();
-                Assert.Equal(new object[] { 2u, 6u, -11f },
+                Assert.Equal(new object[] { 1u, 6u, -9f },
                     new object[] { app.Dev.CurrentPreset, app.Dev.BootPreset, app.Dev.GainList["Out0"].Gain.Value });
             }
             finally
             {
                 app.Device.Handle(Frame(new ProPresetLoad { LoadNo = 1 }, 8));
                 app.Dev.BootPreset = 1;
+                SetDevice(1, live);
                 SetLive(live);
             }
         }
