@@ -202,7 +202,7 @@ INSERT INTO SpeakSet (proid, spk, hbp, hp, hs, lbp, lp, ls) VALUES
 
 -- Interface texts. frm 'Control' (texttype 2): shared texts read by key; frm 'FrmMessBox'
 -- (texttype 2): message box titles T000n and messages M00nn; frm = form name: labels a form
--- relabels on a language switch.
+-- relabels on a language switch (the row whose cname is the form's name is its title).
 -- 简体中文
 INSERT INTO SysLang (langid, frm, cname, ctext, tptext, lbltext, texttype, ctype) VALUES
 ('L001', 'Control', 'C0001', '参量均衡', '', '', 2, 'Control'),
@@ -286,7 +286,10 @@ INSERT INTO SysLang (langid, frm, cname, ctext, tptext, lbltext, texttype, ctype
 ('L001', 'Frm005', 'myLable6', '高音增强', '', '', 1, 'Label'),
 ('L001', 'Frm005', 'myLable7', '低音增强', '', '', 1, 'Label'),
 ('L001', 'Frm005', 'myLable8', '中音增强', '', '', 1, 'Label'),
-('L001', 'Frm005', 'myLable9', '输入噪声', '', '', 1, 'Label');
+('L001', 'Frm005', 'myLable9', '输入噪声', '', '', 1, 'Label'),
+('L001', 'Frm006', 'Frm006', '路由设置', '', '', 1, 'Form'),
+('L001', 'Frm006', 'myLable11', '输入', '', '', 1, 'Label'),
+('L001', 'Frm006', 'myLable12', '输出', '', '', 1, 'Label');
 -- English
 INSERT INTO SysLang (langid, frm, cname, ctext, tptext, lbltext, texttype, ctype) VALUES
 ('L003', 'Control', 'C0001', 'PEQ', '', '', 2, 'Control'),
@@ -370,4 +373,7 @@ INSERT INTO SysLang (langid, frm, cname, ctext, tptext, lbltext, texttype, ctype
 ('L003', 'Frm005', 'myLable6', 'Treble boost', '', '', 1, 'Label'),
 ('L003', 'Frm005', 'myLable7', 'Bass boost', '', '', 1, 'Label'),
 ('L003', 'Frm005', 'myLable8', 'Mid boost', '', '', 1, 'Label'),
-('L003', 'Frm005', 'myLable9', 'Noise gate', '', '', 1, 'Label');
+('L003', 'Frm005', 'myLable9', 'Noise gate', '', '', 1, 'Label'),
+('L003', 'Frm006', 'Frm006', 'Routing', '', '', 1, 'Form'),
+('L003', 'Frm006', 'myLable11', 'Input', '', '', 1, 'Label'),
+('L003', 'Frm006', 'myLable12', 'Output', '', '', 1, 'Label');
