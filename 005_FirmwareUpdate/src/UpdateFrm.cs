@@ -478,6 +478,7 @@ namespace FirmwareUpdate
                         _isUpdating = false;
                         pBar.Value = pBar.Maximum;
                         CCommon.ShowTips("C0014");
+                        if (Modal) DialogResult = DialogResult.OK;
                         return;
                     }
                 }
@@ -496,8 +497,7 @@ namespace FirmwareUpdate
             // Only the first dropped file is used; its name must contain ".bin" anywhere, not only
             // as the extension.
             string path = ((Array)e.Data.GetData(DataFormats.FileDrop)).GetValue(0).ToString();
-            string temppath = path.Substring(0, path.LastIndexOf("\\"));
-            string filename = path.Replace(temppath + @"\", "");
+            string filename = Path.GetFileName(path);
             if (!filename.Contains(".bin"))
             {
                 CCommon.ShowTips("C0015");
@@ -506,7 +506,7 @@ namespace FirmwareUpdate
 
             txt_BinPath.Text = path;
             dt.Rows[0]["filepath"] = (path);
-            dt.Rows[0]["filename"] = (path.Replace(temppath + @"\", ""));
+            dt.Rows[0]["filename"] = filename;
             ReadBinMess();
             string fielpath = Application.StartupPath + "\\config.xml";
             DataSet ds = new DataSet();

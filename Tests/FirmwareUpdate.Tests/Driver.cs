@@ -32,7 +32,7 @@ namespace FirmwareUpdate.Tests
             string cfg = Path.Combine(Application.StartupPath, "config.xml");
             File.Delete(cfg);
             if (job != "start")
-                WriteConfig(cfg, pty, job == "missing" ? "" : _bin);
+                WriteConfig(cfg, pty, job == "missing" || job == "drop" ? "" : _bin);
 
             Thread user = new Thread(() => Run(job)) { IsBackground = true };
             user.Start();
@@ -97,6 +97,20 @@ namespace FirmwareUpdate.Tests
                         Assert.Equal(ProId, FirmwareDevice.ProductId);
                         WinCtls.MyProgressBar bar = (WinCtls.MyProgressBar)Find("pBar");
                         Assert.Equal(Ui(() => bar.Maximum), Ui(() => bar.Value));
+                    });
+                    break;
+                case "drop":
+                    // a file dropped from this host: a '/' path; one that is no .bin is refused
+                    Drop(Path.ChangeExtension(_bin, ".txt"));
+                    WaitTip("C0015");
+                    Dismiss();
+                    Drop(_bin);
+                    Check(job, () =>
+                    {
+                        Assert.Equal(_bin, Ui(() => Find("txt_BinPath").Text));
+                        DataSet ds = new DataSet();
+                        ds.ReadXml(Path.Combine(Application.StartupPath, "config.xml"));
+                        Assert.Equal(new object[] { _bin, "fwtest.bin" }, new[] { ds.Tables[0].Rows[0]["filepath"], ds.Tables[0].Rows[0]["filename"] });
                     });
                     break;
                 case "missing":
@@ -176,6 +190,14 @@ namespace FirmwareUpdate.Tests
         {
             Button b = (Button)Find(name);
             _form.BeginInvoke((MethodInvoker)(() => b.PerformClick()));
+        }
+
+        /// <summary>Drops a file onto the form, as the file manager does.</summary>
+        private static void Drop(string path)
+        {
+            DragEventArgs e = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { path }), 0, 0, 0, DragDropEffects.Link, DragDropEffects.Link);
+            System.Reflection.MethodInfo drop = typeof(UpdateFrm).GetMethod("c_DragDrop", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            _form.BeginInvoke((MethodInvoker)(() => drop.Invoke(_form, new object[] { _form, e })));
         }
 
         /// <summary>Waits until the tip with this key is on screen.</summary>

@@ -39,6 +39,9 @@ namespace FirmwareUpdate.Tests
         public void ChooseImage_RemembersTheFile() { Job("choose"); }
 
         [Fact]
+        public void DropImage_TakesABinFromThisHost_RefusesOtherFilesWithC0015() { Job("drop"); }
+
+        [Fact]
         public void Update_ImageReachesDeviceWhole() { Job("update"); }
 
         [Fact]
