@@ -417,9 +417,14 @@ namespace AppClient.Tests
                 });
                 Assert.Equal(new Point(pointer.X - 30, pointer.Y - 10), app.Ui(() => app.Main.Location));
 
-                // Xvfb has no window manager to iconify the window: the state the form asked for
-                app.Handler(app.Main, "btn_Min_Click", AppFixture.Field(app.Main, "btn_Min"));
-                Assert.Equal(FormWindowState.Minimized, AppFixture.Field(app.Main, "window_state"));
+                // Xvfb has no window manager to iconify the window: the state the form asked for,
+                // read in the same turn of the UI thread (a later read of WindowState asks X again)
+                MethodInfo min = typeof(FrmMain).GetMethod("btn_Min_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                Assert.Equal(FormWindowState.Minimized, app.Ui(() =>
+                {
+                    min.Invoke(app.Main, new[] { AppFixture.Field(app.Main, "btn_Min"), EventArgs.Empty });
+                    return AppFixture.Field(app.Main, "window_state");
+                }));
             }
             finally
             {
