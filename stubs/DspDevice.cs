@@ -181,9 +181,10 @@ namespace DspStub
                 case EQ_ALL_BYPASS:
                     for (int i = 0; i < Bands; i++)
                     {
-                        byte[] band = Get(0, EqKey(At(body, 0), i)) ?? new byte[BandBypass + 1];
+                        string key = EqKey(At(body, 0), i);
+                        byte[] band = Get(0, key) ?? new byte[BandBypass + 1];
                         band[BandBypass] = At(body, 1);
-                        Put(0, EqKey(At(body, 0), i), band);
+                        Put(0, key, band);
                     }
                     return 0;
                 case PASSWORD_SET:
@@ -265,8 +266,7 @@ namespace DspStub
             for (int i = 0; i < count; i++)
             {
                 byte[] stored = Get(At(body, 0), key(i));
-                if (stored != null && stored.Length == BandBypass + 1) r[size * i + BandBypass] = stored[BandBypass];
-                else if (stored != null) Array.Copy(stored, 4, r, 4 + size * i, size);
+                if (stored != null) Fill(r, 4 + size * i, stored, size);
             }
             return r;
         }
@@ -307,9 +307,18 @@ namespace DspStub
         {
             byte[] r = new byte[size];
             Array.Copy(request, r, Math.Min(size, request.Length));
-            if (stored != null && stored.Length == BandBypass + 1) r[BandBypass] = stored[BandBypass];
-            else if (stored != null && stored.Length > 4) Array.Copy(stored, 4, r, 4, Math.Min(size, stored.Length) - 4);
+            if (stored != null && stored.Length > 4) Fill(r, 4, stored, Math.Min(size, stored.Length) - 4);
             return r;
+        }
+
+        /// <summary>
+        /// Puts a kept record's values (after its prefix) into a reply at offset at, len bytes; a
+        /// band that keeps only its Bypass flag sets just that byte over the request's values.
+        /// </summary>
+        private static void Fill(byte[] r, int at, byte[] stored, int len)
+        {
+            if (stored.Length == BandBypass + 1) r[at + BandBypass - 4] = stored[BandBypass];
+            else Array.Copy(stored, 4, r, at, len);
         }
 
         private static byte At(byte[] b, int i) { return i < b.Length ? b[i] : (byte)0; }
