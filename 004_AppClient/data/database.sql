@@ -289,7 +289,11 @@ INSERT INTO SysLang (langid, frm, cname, ctext, tptext, lbltext, texttype, ctype
 ('L001', 'Frm005', 'myLable9', '输入噪声', '', '', 1, 'Label'),
 ('L001', 'Frm006', 'Frm006', '路由设置', '', '', 1, 'Form'),
 ('L001', 'Frm006', 'myLable11', '输入', '', '', 1, 'Label'),
-('L001', 'Frm006', 'myLable12', '输出', '', '', 1, 'Label');
+('L001', 'Frm006', 'myLable12', '输出', '', '', 1, 'Label'),
+('L001', 'Frm004', 'Frm004', '高级设置', '', '', 1, 'Form'),
+('L001', 'Frm004', 'myLable1', '输入噪声', '', '', 1, 'Label'),
+('L001', 'Frm004', 'myLable9', '开机延时', '', '', 1, 'Label'),
+('L001', 'Frm004', 'btn_Close', '关闭', '', '', 1, 'Button');
 -- English
 INSERT INTO SysLang (langid, frm, cname, ctext, tptext, lbltext, texttype, ctype) VALUES
 ('L003', 'Control', 'C0001', 'PEQ', '', '', 2, 'Control'),
@@ -376,4 +380,8 @@ INSERT INTO SysLang (langid, frm, cname, ctext, tptext, lbltext, texttype, ctype
 ('L003', 'Frm005', 'myLable9', 'Noise gate', '', '', 1, 'Label'),
 ('L003', 'Frm006', 'Frm006', 'Routing', '', '', 1, 'Form'),
 ('L003', 'Frm006', 'myLable11', 'Input', '', '', 1, 'Label'),
-('L003', 'Frm006', 'myLable12', 'Output', '', '', 1, 'Label');
+('L003', 'Frm006', 'myLable12', 'Output', '', '', 1, 'Label'),
+('L003', 'Frm004', 'Frm004', 'Advanced', '', '', 1, 'Form'),
+('L003', 'Frm004', 'myLable1', 'Noise gate', '', '', 1, 'Label'),
+('L003', 'Frm004', 'myLable9', 'Power-on delay', '', '', 1, 'Label'),
+('L003', 'Frm004', 'btn_Close', 'Close', '', '', 1, 'Button');

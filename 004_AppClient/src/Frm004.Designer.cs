@@ -161,7 +161,7 @@ namespace AppClient {
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "Frm006";
+            this.Name = "Frm004";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "高级设置";
             this.Load += new System.EventHandler(this.Frm006_Load);

@@ -164,6 +164,8 @@ namespace AppClient.Tests
 
         public void Dispose()
         {
+            // no paint may be under way when the test host unloads the domain (Mono's GDI+ hangs then)
+            Ui(() => Main.Hide());
             Device.Stop();
             foreach (string f in new[] { "database.dll", "Config.ini" }) File.Delete(Path.Combine(_dir, f));
         }

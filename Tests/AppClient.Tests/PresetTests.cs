@@ -359,6 +359,12 @@ namespace AppClient.Tests
                 Assert.Equal(AppCommon.GetText("C0027"), Item("ts_Reset").Text);
                 Assert.Equal(AppCommon.GetText("C0016"), app.Ui(() => reset.Text));
                 Assert.NotEqual(before, app.Ui(() => reset.Text));
+                // the advanced dialog is translated under its own name, apart from the routing dialog
+                string[] advanced = Dialog<Frm004, string[]>(() => app.Handler(app.Main, "ts_Ng_Click", Item("ts_Ng")),
+                    f => new[] { f.Text, ((Control)AppFixture.Field(f, "myLable9")).Text });
+                string routing = Dialog<Frm006, string>(() => app.Handler(app.Main, "ts_Mix_Click", Item("ts_Mix")), f => f.Text);
+                Assert.Equal(other == "L003" ? new[] { "Advanced", "Power-on delay", "Routing" } : new[] { "高级设置", "开机延时", "路由设置" },
+                    advanced.Concat(new[] { routing }));
             }
             finally
             {
