@@ -542,9 +542,10 @@ namespace DevOpt
 
                     // Listeners are notified only after every meter in the list has been updated,
                     // and they receive the device guid.
-                    if (null != DataReceive.DspVuEventsEvents)
+                    VuEvents vuHandlers = DataReceive.DspVuEventsEvents;
+                    if (null != vuHandlers)
                     {
-                        DataReceive.DspVuEventsEvents(key);
+                        vuHandlers(key);
                     }
                     return;
             }
