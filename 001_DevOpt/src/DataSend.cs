@@ -252,7 +252,11 @@ namespace DevOpt
                     Thread.Sleep(2);
                 }
             }
-            catch { }
+            catch (ThreadAbortException) { }
+            catch (Exception err)
+            {
+                LogHelper.WriteLog(CSysMess.DBConnecting, err);
+            }
         }
         /// <summary>
         /// 返回数据帧
@@ -527,9 +531,9 @@ namespace DevOpt
         /// </summary>
         public static void SendThreadStart()
         {
-            // Only an Aborted thread is replaced. Calling this while the thread is running or
-            // after it stopped any other way makes Start throw ThreadStateException.
-            if (SendThd.ThreadState == ThreadState.Aborted)
+            // An Aborted or Stopped thread is replaced. Calling this while the thread is running
+            // makes Start throw ThreadStateException.
+            if ((SendThd.ThreadState & (ThreadState.Aborted | ThreadState.Stopped)) != 0)
             {
                 SendThd = new Thread(Send);
             }
