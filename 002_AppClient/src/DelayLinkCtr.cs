@@ -244,13 +244,18 @@ namespace AppClient
             this.btn_C.BaseColor = Color.FromArgb(30, 30, 30);
             this.btn_D.BaseColor = Color.FromArgb(30, 30, 30);
             this.btn_E.BaseColor = Color.FromArgb(30, 30, 30);
-            // A tag of "0" selects the clicked button, storing its letter and setting the tag to
-            // 1. Any other tag clears the button and empties SltLetter. Only the clicked button's
-            // tag changes.
+            // A tag of "0" selects the clicked button, storing its letter, resetting every letter
+            // tag to 0 and then setting its own tag to 1. Any other tag clears the button and
+            // empties SltLetter.
             if (btn.TagEx.ToString() == "0")
             {
                 btn.BaseColor = Color.FromArgb(150, 40, 150, 255);
                 _sltLetter = btn.Text;
+                this.btn_A.TagEx = 0;
+                this.btn_B.TagEx = 0;
+                this.btn_C.TagEx = 0;
+                this.btn_D.TagEx = 0;
+                this.btn_E.TagEx = 0;
                 btn.TagEx = 1;
             }
             else
