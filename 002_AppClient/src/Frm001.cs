@@ -395,11 +395,11 @@ namespace AppClient
             AmFunBuild.ChHpSet(CSysMess.Dm.DevInfo.ProId, (byte)0, Out_site, CSysMess.Dm.HpList[ct.Name], true, ref data);
             AmFunBuild.ChLpSet(CSysMess.Dm.DevInfo.ProId, (byte)0, Out_site, CSysMess.Dm.LpList[ct.Name], true, ref data);
             AmFunBuild.OutModeSet(CSysMess.Dm.DevInfo.ProId, (byte)0, Out_site, CSysMess.Dm.OutModeList[ct.Name], true, ref data);
-            foreach (string key in CSysMess.Dm.MixList[_chn].Keys)
+            foreach (string key in CSysMess.Dm.MixList[ct.Name].Keys)
             {
-                CSysMess.Dm.MixList[_chn][key].Gain = 0;
+                CSysMess.Dm.MixList[ct.Name][key].Gain = 0;
             }
-            AmFunBuild.MixSet(CSysMess.Dm.DevInfo.ProId, 0, Out_site, CSysMess.Dm.MixList[_chn], true, ref data);
+            AmFunBuild.MixSet(CSysMess.Dm.DevInfo.ProId, 0, Out_site, CSysMess.Dm.MixList[ct.Name], true, ref data);
             Frm003 frm3 = AppCommon.OpenForm["Frm003"] as Frm003;
             frm3.Chn = ct.Name;
             frm3.RefreshForm();
@@ -760,6 +760,7 @@ namespace AppClient
         {
             if (AppCommon.ShowYesNoQuestion("M0020") != DialogResult.Yes)
                 return;
+            _datalist.Clear();
             byte[] data = null;
             byte Out_site = byte.Parse(_chn.Replace("Out", ""));
             int index = 0;
