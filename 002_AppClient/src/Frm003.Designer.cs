@@ -308,7 +308,7 @@ namespace AppClient
             this.pMenu_Del.TitleColor = System.Drawing.Color.FromArgb(((int)(((byte)(20)))), ((int)(((byte)(20)))), ((int)(((byte)(20)))));
             this.pMenu_Del.TitleRadius = 4;
             this.pMenu_Del.TitleRadiusStyle = WinCtls.RoundStyle.None;
-            this.pMenu_Del.Click += new System.EventHandler(this.ts_Del_Click);
+            this.ts_Del.Click += new System.EventHandler(this.ts_Del_Click);
             // 
             // ts_Del
             // 
