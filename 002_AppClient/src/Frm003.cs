@@ -28,6 +28,7 @@ namespace AppClient
             get { return _chn; }
             set
             {
+                if (tm_Delay.Enabled) tm_Delay_Elapsed(tm_Delay, null);
                 _chn = value;
                 RefreshForm();
             }
@@ -296,8 +297,9 @@ namespace AppClient
             // The control name gives the index; for example upTxt_2 gives 2.
             byte id = Convert.ToByte(c.Name.Split('_')[1]);
             DevOpt.CSysMess.Dm.BoosterList[id].Value = Convert.ToInt16(c.Value.ToString());
-            // Only the index of the latest change is kept. If two boxes change before the timer
-            // fires, only the last one is sent.
+            // A pending change to another box is sent at once, before the timer is rearmed for
+            // this one.
+            if (tm_Booster.Enabled && tm_Booster.Channel != id.ToString()) tm_Booster_Elapsed(tm_Booster, null);
             tm_Booster.Channel = id.ToString();
             tm_Booster.Enabled = true;
         }
@@ -336,6 +338,7 @@ namespace AppClient
             Byte id = Byte.Parse(pst.Name.Replace("p_", ""));
             Byte[] data = null;
             DevOpt.AmFunBuild.PstDel(DevOpt.CSysMess.Dm.DevInfo.ProId, id, true, ref data);
+            DevOpt.CSysMess.Dm.PstInfo.Valids[id] = 0;
 
             // After deletion, both the save button and the load button for the slot go back to the
             // default label id-1; for example slot 4 shows "3".
