@@ -84,7 +84,11 @@ namespace AppClient {
             int inNum = int.Parse(drArr[0]["innum"].ToString());
 
             //加载输入通道
+            Control[] oldCtrls = new Control[this.pnl.Controls.Count];
+            this.pnl.Controls.CopyTo(oldCtrls, 0);
             this.pnl.Controls.Clear();
+            foreach(Control oc in oldCtrls)
+                oc.Dispose();
             int bt = 28;
             int divH = 6;
             // Bars are laid out in pairs over inNum/2 rows, within a top and bottom margin of 28
