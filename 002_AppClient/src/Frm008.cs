@@ -158,7 +158,7 @@ namespace AppClient {
 				}
 				pnl_Atten.Visible = false;
 				src_0.Visible = false;
-				line_8.Visible = false;
+				myLine2.Visible = false;
 				// With the designed sizes this gives 362 - 34 - 35 - 2 = 291 pixels.
 				this.Height = hei - pnl_Atten.Height - src_0.Height - line_7.Height;
 			}
@@ -473,6 +473,9 @@ namespace AppClient {
 		/// controls.
 		/// </summary>
 		protected override void Dispose(bool disposing) {
+			if (disposing) {
+				DevOpt.UsbDataSend.DataReceived -= DataReceived;
+			}
 			if (disposing && (components != null)) {
 				components.Dispose();
 			}

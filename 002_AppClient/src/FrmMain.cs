@@ -871,6 +871,7 @@ namespace AppClient
             frm.IsMain = true;
             frm.TextEx = AppCommon.GetText("C0031");
             frm.ShowDialog();
+            frm.Dispose();
         }
         /// <summary>
         /// 输入选择
@@ -882,6 +883,7 @@ namespace AppClient
             frm.IsMain = false;
             frm.TextEx = AppCommon.GetText("C0032");
             frm.ShowDialog();
+            frm.Dispose();
         }
         /// <summary>
         /// 静音
