@@ -88,6 +88,11 @@ namespace AppClient
 			}
 			UsbDataSend.DataReceived += new UsbDataSend.IoEvents(this.DataReceived);
 			UsbDataSend.FctrLearnFail += new UsbDataSend.IoEvents(this.FctrLearnFail);
+			this.FormClosed += delegate
+			{
+				UsbDataSend.DataReceived -= new UsbDataSend.IoEvents(this.DataReceived);
+				UsbDataSend.FctrLearnFail -= new UsbDataSend.IoEvents(this.FctrLearnFail);
+			};
 			this.Text = AppCommon.GetText("C0116");
 			((Control)this.btn_0).Text = AppCommon.GetText("C0106");
 			((Control)this.btn_1).Text = AppCommon.GetText("C0109");
