@@ -170,6 +170,10 @@ namespace AppClient
             {
                 components.Dispose();
             }
+            if (disposing && (pMenu != null))
+            {
+                pMenu.Dispose();
+            }
             base.Dispose(disposing);
         }
 
