@@ -663,10 +663,12 @@ namespace AppClient
             try
             {
                 byte[] data = ObjHelper.SerializeObject(fac);
-                FileStream fs = new FileStream(path, FileMode.Create);
-                fs.Write(data, 0, data.Length);
-                fs.Flush();
-                fs.Close();
+                using (FileStream fs = new FileStream(path, FileMode.Create))
+                {
+                    fs.Write(data, 0, data.Length);
+                    fs.Flush();
+                    fs.Close();
+                }
                 AppCommon.ShowTips("M0006");
             }
             catch (Exception ex)
