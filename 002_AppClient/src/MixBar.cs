@@ -435,7 +435,7 @@ namespace AppClient
         /// <summary>
         /// TickLargeStep 每个刻度线代表数值的大小
         /// </summary>
-        [DefaultValue(100)]
+        [DefaultValue(1)]
         [Description("刻度最大格步进值")]
         [Category("附加属性")]
         public int TickLargeStep
@@ -620,10 +620,10 @@ namespace AppClient
             tBar.Value = newValue;
             string fstr = "0.".PadRight(2 + _places, '0');
             float temp = _value;
-            // Same rounding to Places as tBar_Scroll. The ON/OFF state is not touched on this
-            // path.
+            // Same rounding to Places and ON/OFF update as tBar_Scroll.
             _value = float.Parse((((float)tBar.Value) / 100).ToString(fstr));
             upText.Value = _value;
+            Work = _value == 0 ? false : true;
             if (temp != _value)
             {
                 if (ValueChanged != null)
