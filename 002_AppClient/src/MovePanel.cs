@@ -49,10 +49,11 @@ namespace AppClient
 				mouseSet.Offset(mouseOff.X, mouseOff.Y);
                 System.Drawing.Size workSize = getCurTaskbarSize();
                 int mainScreenHeight = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height;
+                int taskbarHeight = workSize.Height == mainScreenHeight ? 0 : workSize.Height;
                 // Example: screen height 1080 and a 40-pixel bottom taskbar cap Y at 1020.
-                if (mouseSet.Y > mainScreenHeight - workSize.Height - 20)
+                if (mouseSet.Y > mainScreenHeight - taskbarHeight - 20)
                 {
-                    mouseSet.Y = (mainScreenHeight - workSize.Height - 20);
+                    mouseSet.Y = (mainScreenHeight - taskbarHeight - 20);
                 }
                 this.FindForm().Location = mouseSet;
 			}
