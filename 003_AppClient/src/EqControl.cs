@@ -524,7 +524,7 @@ namespace AppClient
             SizeF s = g.MeasureString(_indexText, _textFont);
             // The index text is centred horizontally at the top edge.
             RectangleF r = new RectangleF((this.Width - s.Width) / 2, -1, s.Width, s.Height);
-            g.DrawString(_indexText, _textFont, new SolidBrush(Color.DarkGray), r);
+            g.DrawString(_indexText, _textFont, Brushes.DarkGray, r);
 
         }
 
