@@ -308,8 +308,8 @@ namespace AppClient
                 CSysMess.Dm.HpList[_chn].Bypass = (CSysMess.Dm.HpList[_chn].Fc <= 20 ? (byte)1 : (byte)0);
                 // The linked output receives its own copy, not a shared reference.
                 if (dualChn != "") CSysMess.Dm.HpList[dualChn] = CSysMess.Dm.HpList[_chn].Copy();
-                // Read by tmHlp_Elapsed to pick which filter to send. The most recent edit wins.
-                tmHlp.HlpfType = "H";
+                // Read by tmHlp_Elapsed to pick which filters to send. Pending edits are combined.
+                tmHlp.HlpfType = (tmHlp.Enabled && tmHlp.HlpfType != "H") ? "HL" : "H";
             }
             else
             {
@@ -317,7 +317,7 @@ namespace AppClient
                 // The low-pass counts as bypassed at 20000 Hz or above, the designer maximum.
                 CSysMess.Dm.LpList[_chn].Bypass=(CSysMess.Dm.LpList[_chn].Fc>=20000?(byte)1:(byte)0);
                 if (dualChn != "") CSysMess.Dm.LpList[dualChn] = CSysMess.Dm.LpList[_chn].Copy();
-                tmHlp.HlpfType = "L";
+                tmHlp.HlpfType = (tmHlp.Enabled && tmHlp.HlpfType != "L") ? "HL" : "L";
             }
             //-------------------------------------
             Frm002 frm = AppCommon.OpenForm["Frm002"] as Frm002;
@@ -339,7 +339,7 @@ namespace AppClient
             byte[] res = null;
             byte chnid;
             string dualChn = AppCommon.FindOtherChannel(_chn);
-            if (tmHlp.HlpfType == "H")
+            if (tmHlp.HlpfType.Contains("H"))
             {
                 chnid = byte.Parse(_chn.Replace("Out", ""));
                 AmFunBuild.ChHpSet(CSysMess.Dm.DevInfo.ProId, 0, chnid, CSysMess.Dm.HpList[_chn], true, ref res);
@@ -351,7 +351,7 @@ namespace AppClient
                     AmFunBuild.ChHpSet(CSysMess.Dm.DevInfo.ProId, 0, chnid, CSysMess.Dm.HpList[dualChn], true, ref res);
                 }
             }
-            else
+            if (tmHlp.HlpfType.Contains("L"))
             {
                 chnid = byte.Parse(_chn.Replace("Out", ""));
                 AmFunBuild.ChLpSet(CSysMess.Dm.DevInfo.ProId, 0, chnid, CSysMess.Dm.LpList[_chn], true, ref res);
@@ -593,7 +593,7 @@ namespace AppClient
         {
             CSysMess.Dm.ChGainList[_chn].Gain = tBar.DevValue;
             string dualChn = AppCommon.FindOtherChannel(_chn);
-            if (dualChn != "") CSysMess.Dm.ChGainList[dualChn] = CSysMess.Dm.ChGainList[_chn].Copy();
+            if (dualChn != "") CSysMess.Dm.ChGainList[dualChn].Gain = CSysMess.Dm.ChGainList[_chn].Gain;
             tm_Gain.Enabled = true;
         }
 
