@@ -567,7 +567,7 @@ namespace AppClient
             this.upTxt_Ng.ForeColor = System.Drawing.Color.DarkGray;
             this.upTxt_Ng.LeftRightKeyIncrement = 1F;
             this.upTxt_Ng.Lines = new string[] {
-        "-20.0dB"};
+        "-60.0dB"};
             this.upTxt_Ng.Location = new System.Drawing.Point(16, 42);
             this.upTxt_Ng.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.upTxt_Ng.MaxValue = -60F;
@@ -584,7 +584,7 @@ namespace AppClient
             this.upTxt_Ng.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.upTxt_Ng.Unit = "dB";
             this.upTxt_Ng.UpDownKeyIncrement = 1F;
-            this.upTxt_Ng.Value = -20F;
+            this.upTxt_Ng.Value = -60F;
             this.upTxt_Ng.ValueChanged += new System.EventHandler(this.upTxt_Ng_ValueChanged);
             // 
             // TimeOn
