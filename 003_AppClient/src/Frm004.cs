@@ -606,7 +606,7 @@ namespace AppClient
         {
             CSysMess.Dm.ChGainList[_chn].Gain = tBar.DevValue;
             string dualChn = AppCommon.FindOtherChannel(_chn);
-            if (dualChn != "") CSysMess.Dm.ChGainList[dualChn] = CSysMess.Dm.ChGainList[_chn].Copy();
+            if (dualChn != "") CSysMess.Dm.ChGainList[dualChn].Gain = tBar.DevValue;
             tm_Gain.Enabled = true;
         }
 
