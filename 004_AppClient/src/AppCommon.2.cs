@@ -864,15 +864,17 @@ namespace AppClient
                 // HDR=False treats the first row as data, so columns come back named F1, F2 and so
                 // on.
                 string constr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + fileName + ";Extended Properties='Excel 8.0;HDR=False;IMEX=1'";//IMEX=1 强制Excel使用文本格式
-                OleDbConnection ExcelConn = new OleDbConnection(constr);
-                ExcelConn.Open();
-                string SqlStr = "SELECT * FROM  [Sheet1$]";
-                OleDbDataAdapter Mycommand = new OleDbDataAdapter(SqlStr, ExcelConn);
-                DataSet ds = new DataSet();
-                Mycommand.Fill(ds, "Sheet1");
-                ExcelConn.Close();//必须要关闭连接
-                if (ds == null || ds.Tables.Count <= 0) return null;
-                else return ds.Tables[0];
+                using (OleDbConnection ExcelConn = new OleDbConnection(constr))
+                {
+                    ExcelConn.Open();
+                    string SqlStr = "SELECT * FROM  [Sheet1$]";
+                    OleDbDataAdapter Mycommand = new OleDbDataAdapter(SqlStr, ExcelConn);
+                    DataSet ds = new DataSet();
+                    Mycommand.Fill(ds, "Sheet1");
+                    ExcelConn.Close();//必须要关闭连接
+                    if (ds == null || ds.Tables.Count <= 0) return null;
+                    else return ds.Tables[0];
+                }
             }
             catch (Exception ex)
             {
