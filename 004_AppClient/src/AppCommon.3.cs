@@ -56,16 +56,18 @@ namespace AppClient
         public static string FindOtherChannel(string  schn)
         {
             string childchn = "";
-            // The first link containing the name wins; the match is by substring, so a name that
-            // is part of a longer channel name can match the wrong link.
+            // The first link that has this name as its first or second part wins.
             foreach (var lnk in AppCommon.AmLink)
             {
-                if (!lnk.Contains(schn))
-                    continue;
-                // Links are stored as two names joined by "_"; removing this name and all
-                // underscores leaves the other one, e.g. "Out1_Out2" with "Out1" gives "Out2".
+                // Links are stored as two names joined by "_"; removing this name and the joining
+                // underscore leaves the other one, e.g. "Out1_Out2" with "Out1" gives "Out2".
                 // Returns an empty string when no link matches.
-                childchn = lnk.Replace(schn,"").Replace("_","");
+                if (lnk.StartsWith(schn + "_"))
+                    childchn = lnk.Substring(schn.Length + 1);
+                else if (lnk.EndsWith("_" + schn))
+                    childchn = lnk.Substring(0, lnk.Length - schn.Length - 1);
+                else
+                    continue;
                 break;
             }
             return childchn;
@@ -167,9 +169,13 @@ namespace AppClient
                 ofd.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                 ofd.Multiselect = false;
                 if (ofd.ShowDialog() == DialogResult.Cancel)
+                {
+                    ofd.Dispose();
                     return null;
+                }
 
                 string strname = ofd.FileName;//获取你选择的excel路径
+                ofd.Dispose();
                 string strextension = System.IO.Path.GetExtension(strname);//获取你选择的excel后缀名
                 // A path without an extension stops here before the Jet connection string is
                 // built.
@@ -178,13 +184,15 @@ namespace AppClient
                 // HDR=False reads the first row as data, not as column names; IMEX=1 reads mixed
                 // columns as text. Only the first sheet, named Sheet1, is queried.
                 string strcon = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + strname + ";Extended Properties='Excel 8.0;HDR=False;IMEX=1'";//创建连接Excell的字符串"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=路径;Extended Properties='Excel 8.0;HDR=False;IMEX=1'"
-                OleDbConnection excelcon = new OleDbConnection(strcon);//定义Connection对象
-                excelcon.Open();//打开连接
                 string strexcel = "SELECT * FROM  [Sheet1$]";//对Excel编写SQL语句
-                OleDbDataAdapter ada = new OleDbDataAdapter(strexcel, excelcon);//查询Excel中的数据
                 DataSet set = new DataSet();
-                ada.Fill(set, "Sheet1");//在DataSet中创建Table“Sheet1”
-                excelcon.Close();//关闭连接
+                using (OleDbConnection excelcon = new OleDbConnection(strcon))//定义Connection对象
+                using (OleDbDataAdapter ada = new OleDbDataAdapter(strexcel, excelcon))//查询Excel中的数据
+                {
+                    excelcon.Open();//打开连接
+                    ada.Fill(set, "Sheet1");//在DataSet中创建Table“Sheet1”
+                    excelcon.Close();//关闭连接
+                }
                 if (set == null || set.Tables.Count <= 0)
                     return null;
                 return set.Tables[0];
@@ -1026,7 +1034,7 @@ namespace AppClient
                      * */
                     o = 340000.0f / 100.0f;
                     o = 1 / o;
-                    mo = currentV * 10 * o;
+                    mo = currentV * 100 * o;
                     break;
                 case "ft":
                     // Multiplies feet by about 0.8965 ms per foot, so 1 ft becomes 0.9 ms after
