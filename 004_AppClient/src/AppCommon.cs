@@ -237,7 +237,8 @@ namespace AppClient
                 // asks the driver to read mixed-type columns as text, and the header setting is
                 // passed as False.
                 string strConn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + filename + ";Extended Properties='Excel 8.0;HDR=False;IMEX=1'";
-                System.Data.OleDb.OleDbConnection conn = new System.Data.OleDb.OleDbConnection(strConn);
+                using (System.Data.OleDb.OleDbConnection conn = new System.Data.OleDb.OleDbConnection(strConn))
+                {
                 conn.Open();
                 // Only the worksheet named Sheet1 is read; a workbook without it raises an
                 // exception, which ends in the message box below and a null result.
@@ -248,6 +249,7 @@ namespace AppClient
                 conn.Close();
                 if (ds == null || ds.Tables.Count <= 0) return null;
                 return ds.Tables[0];
+                }
             }
             catch (Exception ex)
             {
@@ -763,7 +765,7 @@ namespace AppClient
             // Each dialog helper here opens a modal FrmMessBox with the given text number, a fixed
             // second text code, and its own buttons and icon, then returns the button the user
             // chose.
-            FrmMessBox frm = new FrmMessBox(textNo, "T0001", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            using (FrmMessBox frm = new FrmMessBox(textNo, "T0001", MessageBoxButtons.OK, MessageBoxIcon.Information))
             return frm.ShowDialog();
         }
         /// <summary>
@@ -773,7 +775,7 @@ namespace AppClient
         /// <returns></returns>
         public static DialogResult ShowWarning(string textNo)
         {
-            FrmMessBox frm = new FrmMessBox(textNo, "T0003", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            using (FrmMessBox frm = new FrmMessBox(textNo, "T0003", MessageBoxButtons.OK, MessageBoxIcon.Warning))
             return frm.ShowDialog();
         }
         /// <summary>
@@ -783,7 +785,7 @@ namespace AppClient
         /// <returns></returns>
         public static DialogResult ShowYesNoQuestion(string textNo)
         {
-            FrmMessBox frm = new FrmMessBox(textNo, "T0002", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            using (FrmMessBox frm = new FrmMessBox(textNo, "T0002", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
             return frm.ShowDialog();
         }
         /// <summary>
@@ -793,7 +795,7 @@ namespace AppClient
         /// <returns></returns>
         public static DialogResult ShowYesNoWarning(string textNo)
         {
-            FrmMessBox frm = new FrmMessBox(textNo, "T0003", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+            using (FrmMessBox frm = new FrmMessBox(textNo, "T0003", MessageBoxButtons.YesNo, MessageBoxIcon.Warning))
             return frm.ShowDialog();
         }
         /// <summary>
@@ -803,7 +805,7 @@ namespace AppClient
         /// <returns></returns>
         public static DialogResult ShowYesNoCancelAndQuestion(string textNo)
         {
-            FrmMessBox frm = new FrmMessBox(textNo, "T0002", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            using (FrmMessBox frm = new FrmMessBox(textNo, "T0002", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question))
             return frm.ShowDialog();
         }
         #endregion
@@ -877,16 +879,19 @@ namespace AppClient
             {
                 FrmLanguageSet frm = new FrmLanguageSet(f);
                 frm.ShowDialog();
+                frm.Dispose();
             }
             else if (tm.Name == "ModIndex")
             {
                 FrmModIndex frm = new FrmModIndex();
                 frm.ShowDialog();
+                frm.Dispose();
             }
             else if (tm.Name == "Param")
             {
                 FrmParam frm = new FrmParam();
                 frm.ShowDialog();
+                frm.Dispose();
             }
             else
             {
@@ -895,12 +900,14 @@ namespace AppClient
                     FrmLanguageSetb frm = new FrmLanguageSetb(tm.Name);
                     frm.Text = "提示语言设置";
                     frm.ShowDialog();
+                    frm.Dispose();
                 }
                 else
                 {
                     FrmLanguageSetb frm = new FrmLanguageSetb(tm.Name);
                     frm.Text = "控件语言设置";
                     frm.ShowDialog();
+                    frm.Dispose();
                 }
             }
         }
