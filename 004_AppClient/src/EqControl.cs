@@ -74,6 +74,10 @@ namespace AppClient
         /// </summary>
         private Font _textFont = new Font("Verdana", 8.25f, FontStyle.Italic, GraphicsUnit.Point, ((byte)(0)));
         /// <summary>
+        /// 标示文本的字体是否由本控件创建
+        /// </summary>
+        private bool _ownsTextFont = true;
+        /// <summary>
         /// 控件在父窗口中默认宽度
         /// </summary>
         private float X = 32f;
@@ -265,7 +269,9 @@ namespace AppClient
             set
             {
                 _maxValue = value;
-                tBar.Maximum = Convert.ToInt32(_maxValue * 100);
+                tBar.Maximum = _valuetype == ChangeType.Fc
+                    ? Convert.ToInt32(float.Parse(Math.Log10(_maxValue).ToString("0.00000")) * 100000)
+                    : Convert.ToInt32(_maxValue * 100);
                 // The stored value is clamped before it is pushed to the box. This keeps the box
                 // from receiving a value above its new maximum.
                 switch (_valuetype)
@@ -324,7 +330,9 @@ namespace AppClient
                 // This mirrors MaxValue. It clamps the active value up to the new minimum, then
                 // updates that box's limit and value.
                 _minValue = value;
-                tBar.Minimum = Convert.ToInt32(_minValue * 100);
+                tBar.Minimum = _valuetype == ChangeType.Fc
+                    ? Convert.ToInt32(float.Parse(Math.Log10(_minValue).ToString("0.00000")) * 100000)
+                    : Convert.ToInt32(_minValue * 100);
                 switch (_valuetype)
                 {
                     case ChangeType.Gain:
@@ -680,6 +688,7 @@ namespace AppClient
             set
             {
                 _textFont = value;
+                _ownsTextFont = false;
                 Invalidate(false);
             }
         }
@@ -1044,11 +1053,14 @@ namespace AppClient
             // on every paint.
             float wx = this.Width / X;
 
-            _textFont = new Font("Verdana", 8.25f * wx, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            ReplaceTextFont(new Font("Verdana", 8.25f * wx, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0))));
             SizeF tf = g.MeasureString(_indexText, _textFont);
             // The label is centred horizontally and nudged 2 pixels up into the top margin.
             RectangleF indextextRectangle = new RectangleF((this.Width - tf.Width) / 2, -2f, tf.Width, tf.Height);
-            g.DrawString(_indexText, _textFont, new SolidBrush(Color.Silver), indextextRectangle);
+            using (SolidBrush brush = new SolidBrush(Color.Silver))
+            {
+                g.DrawString(_indexText, _textFont, brush, indextextRectangle);
+            }
         }
         /// <summary>
         /// A press on any child marks this band active. The press is then forwarded as this
@@ -1077,7 +1089,7 @@ namespace AppClient
             base.OnResize(e);
             float w = this.Width / X;
 
-            _textFont = new Font("Verdana", txt * w, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            ReplaceTextFont(new Font("Verdana", txt * w, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0))));
             tBar.TrackLineHeight = Convert.ToInt32(theight * w);
             tBar.TrackerSize = new System.Drawing.Size(Convert.ToInt32(tsize.Width * w), Convert.ToInt32(w * tsize.Height));
 
@@ -1085,6 +1097,14 @@ namespace AppClient
             // The bypass button is kept square, using its height, and centred like the slider.
             btn_Bp.Width = btn_Bp.Height;
             btn_Bp.Left = (this.Width - btn_Bp.Width) / 2;
+        }
+
+        private void ReplaceTextFont(Font font)
+        {
+            if (_ownsTextFont && _textFont != null)
+                _textFont.Dispose();
+            _textFont = font;
+            _ownsTextFont = true;
         }
 
 
