@@ -283,11 +283,11 @@ namespace AppClient
             AmFunBuild.ChLpSet( CSysMess.Dm.DevInfo.ProId , 0 , channel , CSysMess.Dm.LpList[ ct.Name ] , true , ref dataArry );
             AmFunBuild.OutModeSet( CSysMess.Dm.DevInfo.ProId , channel , CSysMess.Dm.OutModeList[ ct.Name ] , true , ref dataArry );
 
-            foreach ( string key in CSysMess.Dm.MixList[ _chn ].Keys )
+            foreach ( string key in CSysMess.Dm.MixList[ ct.Name ].Keys )
             {
-                CSysMess.Dm.MixList[ _chn ][ key ].Gain = 0;
+                CSysMess.Dm.MixList[ ct.Name ][ key ].Gain = 0;
             }
-            AmFunBuild.MixSet( CSysMess.Dm.DevInfo.ProId , channel , CSysMess.Dm.MixList[ _chn ] , true , ref dataArry );
+            AmFunBuild.MixSet( CSysMess.Dm.DevInfo.ProId , channel , CSysMess.Dm.MixList[ ct.Name ] , true , ref dataArry );
 
             Frm003 frm = ( AppCommon.OpenForm[ "Frm003" ] ) as Frm003;
             frm.Chn = ct.Name;
@@ -561,6 +561,8 @@ namespace AppClient
             byte channel = byte.Parse( _chn.Replace( "Out" , "" ) );
 
             int i = 0;
+            // Leftover packets from an earlier run are dropped so the bar count matches this run.
+            _datalist.Clear( );
             // Every output goes back to both filters in bypass, at 20 and 20000, with no position
             // and all mix gains at 0.
             foreach ( string key in CSysMess.Dm.HpList.Keys )
