@@ -414,8 +414,9 @@ namespace AppClient
             {
                 Frm001a frm = new Frm001a();
                 frm.Keys = keys;
-                frm.ShowDialog();
-                if (frm.DialogResult != DialogResult.OK)
+                DialogResult result = frm.ShowDialog();
+                frm.Dispose();
+                if (result != DialogResult.OK)
                     return;
                 AppCommon.AmLink.Add(keys);
                 btn.Image = btn.Image = Resources.linked;
@@ -477,8 +478,9 @@ namespace AppClient
                 }
                 Frm001a frm = new Frm001a();
                 frm.All = true;
-                frm.ShowDialog();
-                if (frm.DialogResult != DialogResult.OK)
+                DialogResult result = frm.ShowDialog();
+                frm.Dispose();
+                if (result != DialogResult.OK)
                 {
                     AppCommon.AmLink = keys1;
                 }
