@@ -207,6 +207,7 @@ namespace AppClient
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing) DataReceive.RecAckEvents -= ReadForAck;
             if (disposing && components != null)
             {
                 components.Dispose();
