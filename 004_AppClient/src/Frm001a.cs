@@ -11,7 +11,8 @@ namespace AppClient
         public Frm001a()
         {
             InitializeComponent();
-            UsbDataSend.DataReceived += new UsbDataSend.IoEvents(DataReceived);
+            this.HandleCreated += (s, e) => UsbDataSend.DataReceived += new UsbDataSend.IoEvents(DataReceived);
+            this.HandleDestroyed += (s, e) => UsbDataSend.DataReceived -= new UsbDataSend.IoEvents(DataReceived);
         }
 
         public byte LeftRight { get; set; } = 0;
