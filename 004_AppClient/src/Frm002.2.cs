@@ -186,6 +186,7 @@ namespace AppClient
                 pnl_Btn.Controls.Clear();
                 pnl_Lable.Controls.Clear();  
             }
+            else return;
             if (DevOpt.CSysMess.Dm.EqList.Keys.Count < 16) h = 13;
             int c = System.Convert.ToInt32((Eq.TableHeight - (DevOpt.CSysMess.Dm.EqList.Keys.Count) * h) / (DevOpt.CSysMess.Dm.EqList.Keys.Count - 1));
             MyLable lb;
@@ -584,6 +585,7 @@ namespace AppClient
                 ctrl.DevFc = DevOpt.CSysMess.Dm.EqList[_chn][i].Fc;
                 ctrl.DevGain = DevOpt.CSysMess.Dm.EqList[_chn][i].Gain;
                 ctrl.DevQ = DevOpt.CSysMess.Dm.EqList[_chn][i].Q;
+                ctrl.Bypass = DevOpt.CSysMess.Dm.EqList[_chn][i].Bypass;
                 Eq.SetEq(i, DevOpt.CSysMess.Dm.EqList[_chn][i].Type, ctrl.Fc, ctrl.Gain, ctrl.Q, DevOpt.CSysMess.Dm.EqList[_chn][i].Bypass);
 
                 if (otherchn != "")
