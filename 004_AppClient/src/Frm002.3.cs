@@ -323,7 +323,7 @@ namespace AppClient
             string otherchn = AppCommon.FindOtherChannel(_chn);
             if (otherchn != "")
             {
-                if (dMess.PeqList[otherchn].Length > _eqIndex)
+                if (dMess.PeqList[otherchn].Length > tm_Send.EqIndex)
                 {
                     dMess.PeqList[otherchn][tm_Send.EqIndex].Peq = (Peq)dMess.PeqList[_chn][tm_Send.EqIndex].Peq.Clone();
 
@@ -572,7 +572,7 @@ namespace AppClient
                 dMess.PeqList[_chn][i].Peq.Bypass);
                 if (otherchn != "")
                 {
-                    if (dMess.PeqList[otherchn].Length > _eqIndex)
+                    if (dMess.PeqList[otherchn].Length > i)
                     {
                         dMess.PeqList[otherchn][i].Peq = (Peq)dMess.PeqList[_chn][i].Peq.Clone();
                     }
@@ -626,7 +626,7 @@ namespace AppClient
                             dMess.PeqList[_chn][i].Peq.Bypass);
                 if (otherchn != "")
                 {
-                    if (dMess.PeqList[otherchn].Length > _eqIndex)
+                    if (dMess.PeqList[otherchn].Length > i)
                     {
                         dMess.PeqList[otherchn][i].Peq = (Peq)dMess.PeqList[_chn][i].Peq.Clone();
                     }
