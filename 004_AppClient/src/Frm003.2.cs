@@ -62,6 +62,7 @@ namespace AppClient
         private Queue<byte[]> _datalist = new Queue<byte[]>();//轮询数据队列
         private bool _isRead = false;//是否正在读取数据
         private string _delayUnit = "ms";//延时单位
+        private string _delayChn = "Out0";//待发送延时的通道
         /// <summary>
         /// 最大延时，以总衰减为25ms做考虑
         /// </summary>
@@ -214,6 +215,11 @@ namespace AppClient
             // The booster index is the suffix of the control name: upTxt_2 gives 2.
             byte id = Convert.ToByte(txt.Name.Split('_')[1]);
             CSysMess.Dm.BoosterList[id].Value = Convert.ToInt16(txt.Value.ToString());
+            if (this.tm_Booster.Enabled && this.tm_Booster.Channel != id.ToString())
+            {
+                byte[] pbuf = null;
+                AmFunBuild.BoosterSet(CSysMess.Dm.DevInfo.ProId, CSysMess.Dm.BoosterList[Convert.ToByte(this.tm_Booster.Channel)], true, ref pbuf);
+            }
             this.tm_Booster.Channel = id.ToString();
             // The timer collects a burst of changes into one send, 150 ms after they stop or slow.
             this.tm_Booster.Enabled = true;
@@ -401,6 +407,12 @@ namespace AppClient
                 float ms = AppCommon.OtherToMs(upt_Delay.Value, "in");
                 CSysMess.Dm.DelayList[_chn].Time = System.Convert.ToUInt16(ms * 100F);
             }
+            if (this.tm_Delay.Enabled && _delayChn != _chn)
+            {
+                byte[] pbuf = null;
+                AmFunBuild.ChDelaySet(CSysMess.Dm.DevInfo.ProId, 0, byte.Parse(_delayChn.Replace("Out", "")), CSysMess.Dm.DelayList[_delayChn], true, ref pbuf);
+            }
+            _delayChn = _chn;
             this.tm_Delay.Enabled = true;
         }
         /// <summary>
@@ -412,8 +424,8 @@ namespace AppClient
             this.tm_Delay.Enabled = false;
             byte[] wbuf = null;
             // Channel names must be "Out" followed by a number: "Out3" gives 3.
-            byte chnId = byte.Parse(_chn.Replace("Out", ""));
-            AmFunBuild.ChDelaySet(CSysMess.Dm.DevInfo.ProId, 0, chnId, CSysMess.Dm.DelayList[_chn], true, ref wbuf);
+            byte chnId = byte.Parse(_delayChn.Replace("Out", ""));
+            AmFunBuild.ChDelaySet(CSysMess.Dm.DevInfo.ProId, 0, chnId, CSysMess.Dm.DelayList[_delayChn], true, ref wbuf);
         }
         /// <summary>
         /// 接收数据处理函数
