@@ -587,7 +587,7 @@ namespace AppClient
             float num9 = num4 - (this.btn_p.Top + (this.btn_p.Height / 2));
             float num10 = num7 / num5;
             float num11 = num9 / num6;
-            this.ConputeDelay(num7, num9);
+            this.ConputeDelay(num10, num11);
         }
 
         /// <summary>
@@ -763,6 +763,11 @@ namespace AppClient
                 image.Dispose();
                 graphics.Dispose();
                 pen.Dispose();
+            }
+            else
+            {
+                graphics.Dispose();
+                image.Dispose();
             }
         }
 
