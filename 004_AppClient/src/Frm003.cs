@@ -216,11 +216,15 @@ namespace AppClient
                         var image = Image.FromFile(filepath);
                         var bmp = new Bitmap(image);
                         image.Dispose();
+                        var old = this.pBox1.Image;
                         this.pBox1.Image = bmp;
+                        if (old != null) old.Dispose();
                     }
                     else
                     {
+                        var old = this.pBox1.Image;
                         this.pBox1.Image = global::AppClient.Properties.Resources.card;
+                        if (old != null) old.Dispose();
                     }
                 }
                 catch
@@ -240,11 +244,15 @@ namespace AppClient
                         var image = Image.FromFile(filepath);
                         var bmp = new Bitmap(image);
                         image.Dispose();
+                        var old = this.pBox1.Image;
                         this.pBox1.Image = bmp;
+                        if (old != null) old.Dispose();
                     }
                     else
                     {
+                        var old = this.pBox1.Image;
                         this.pBox1.Image = global::AppClient.Properties.Resources.icon;
+                        if (old != null) old.Dispose();
                     }
                 }
                 catch
@@ -296,7 +304,9 @@ namespace AppClient
                     break;
             }
             // tm_Send keeps only the last changed channel, and that channel is what
-            // tm_Send_Elapsed sends.
+            // tm_Send_Elapsed sends; a different channel still pending is sent at once.
+            if (tm_Send.Enabled && tm_Send.Channel != sp.Channel)
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.DelayList[tm_Send.Channel], 0x06, false);
             tm_Send.Channel = sp.Channel;
             tm_Send.Enabled = true;
         }
@@ -465,15 +475,15 @@ namespace AppClient
                 float pic_y1 = (this.pBox.Height- this.btn_p.Height) / 2f;
                 float cire_x1 = Convert.ToSingle(pic_x1 / 100.0);
                 float cire_y1 = Convert.ToSingle(pic_y1 / 150.0);
-                float out_x1 = mess.DelayMode.DelayMd.PX + this.btn_p.Width / 2 - pic_x1;
-                float out_y1 = pic_y1 - (mess.DelayMode.DelayMd.PY + this.btn_p.Height / 2);
+                float out_x1 = mess.DelayMode.DelayMd.PX - pic_x1;
+                float out_y1 = pic_y1 - mess.DelayMode.DelayMd.PY;
                 var dis_X1 = Convert.ToSingle(out_x1 / cire_x1);
                 var dis_Y1 = Convert.ToSingle(out_y1 / cire_y1);
                 this.btn_p.Left = (int)mess.DelayMode.DelayMd.PX;
                 this.btn_p.Top = (int)mess.DelayMode.DelayMd.PY;
                 this.btn_p.Visible = true;
                 mess.DelayMode.DelayMd.Mode = 1;
-                ConputeDelay(out_x1, out_y1);
+                ConputeDelay(dis_X1, dis_Y1);
                 FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.DelayMode, 0x06, false);
             }
             else
@@ -498,18 +508,18 @@ namespace AppClient
 
             // The offsets grow rightward in x and upward in y. With pBox 140x246 and marker 28x28,
             // pic_x is 56 and pic_y is 109, so a centred marker (Left 56, Top 109) gives out_x =
-            // 56+14-56 = 14 and out_y = 109-(109+14) = -14.
+            // 56-56 = 0 and out_y = 109-109 = 0.
             float pic_x = (this.pBox.Width- this.btn_p.Width) / 2f;
             float pic_y = (this.pBox.Height- this.btn_p.Height) / 2f;
             float cire_x = Convert.ToSingle(pic_x / 100.0);
             float cire_y = Convert.ToSingle(pic_y / 150.0);
 
-            float out_x = this.btn_p.Left + this.btn_p.Width / 2 - pic_x;
-            float out_y = pic_y - (this.btn_p.Top + this.btn_p.Height / 2);
+            float out_x = this.btn_p.Left - pic_x;
+            float out_y = pic_y - this.btn_p.Top;
             var dis_X = Convert.ToSingle(out_x / cire_x);
             var dis_Y = Convert.ToSingle(out_y / cire_y);
-            // ConputeDelay compares these pixel offsets directly with its fixed speaker points.
-            ConputeDelay(out_x, out_y);
+            // ConputeDelay compares these scaled offsets with its fixed speaker points.
+            ConputeDelay(dis_X, dis_Y);
         }
         //计算延时
         private void ConputeDelay(float x,float y)
@@ -543,8 +553,8 @@ namespace AppClient
             }
             // Each delay is a base value minus distance/34, clamped at 0, so nearer speakers get
             // more delay. The base is 6 ms for 0x8E, 0x99, 0xA0 and 0x91, 10 for 0x94, and 8
-            // otherwise. Example: base 6, marker at (14,-14) and Out0 at (-100,150) give
-            // sqrt(114²+164²) ≈ 199.7, so 6-5.87 = 0.13 ms.
+            // otherwise. Example: base 6, marker at the centre (0,0) and Out0 at (-100,150) give
+            // sqrt(100²+150²) ≈ 180.3, so 6-5.30 = 0.70 ms.
             foreach (var item in volumeTime.Keys)
             {
                 var p = volumeTime[item];
@@ -662,11 +672,11 @@ namespace AppClient
         /// </summary>
         private void pBox1_Paint(object sender, PaintEventArgs e)
         {
+            var mess = CSysMess.CurDevRow["mess"] as DevMess;
+            if (mess.DelayMode.DelayMd.Mode == 0) return;
             var image = new Bitmap(this.pBox1.Width, this.pBox1.Height);
             var g = Graphics.FromImage(image);
             g.SmoothingMode = SmoothingMode.AntiAlias;
-            var mess = CSysMess.CurDevRow["mess"] as DevMess;
-            if (mess.DelayMode.DelayMd.Mode == 0) return;
             var _g = e.Graphics;
             var _p = new Pen(Color.FromArgb(250, 93, 185, 221), 1.5f);
             _g.SmoothingMode = SmoothingMode.AntiAlias;

@@ -32,10 +32,19 @@ namespace AppClient.Tests
                 Assert.Equal(3.4f, app.Dev.DelayList["Out1"].Delay.Time);
                 app.Reconnect();
                 Assert.Equal(3.4f, app.Dev.DelayList["Out1"].Delay.Time, 3);
+
+                // two speakers typed within one send interval both reach the device
+                Type(Box(Speaker("Out1")), "34");
+                Type(Box(Speaker("Out2")), "34");
+                Sent();
+                Assert.Equal(1f, Stored(app.Dev.DelayList["Out1"]), 3);
+                Assert.Equal(1f, Stored(app.Dev.DelayList["Out2"]), 3);
             }
             finally
             {
                 Type(Box(Speaker("Out1")), "0");
+                Sent();
+                Type(Box(Speaker("Out2")), "0");
                 Sent();
             }
         }
@@ -108,11 +117,12 @@ namespace AppClient.Tests
                 Sent();
                 Assert.Equal(16, app.Dev.DelayMode.DelayMd.PX);
                 Assert.Equal(49, app.Dev.DelayMode.DelayMd.PY);
-                // product 143: 8 ms less distance/34; Out2 (-100,0) is 87 px from the marker
-                Assert.Equal(5.44f, app.Dev.DelayList["Out2"].Delay.Time);
+                // product 143: 8 ms less distance/34; on the ±100/±150 grid the marker is at
+                // (-71.4,82.6), 87.4 from Out2 (-100,0)
+                Assert.Equal(5.43f, app.Dev.DelayList["Out2"].Delay.Time);
                 Assert.True(app.Dev.DelayList["Out2"].Delay.Time > app.Dev.DelayList["Out1"].Delay.Time);
                 float[] shown = app.Dev.DelayList.Values.Select(d => d.Delay.Time).ToArray();
-                Assert.Equal(AppCommon.MsToOther(5.44f, "cm"), app.Ui(() => Speaker("Out2").Value));
+                Assert.Equal(AppCommon.MsToOther(5.43f, "cm"), app.Ui(() => Speaker("Out2").Value));
 
                 app.Reconnect();
                 Assert.Equal(16, app.Dev.DelayMode.DelayMd.PX);
