@@ -55,7 +55,10 @@ namespace AppClient
 
             // Drops the designer bars too. The bars are rebuilt from the device row, and only
             // these rebuilt ones get the ValueChanged handler.
+            Control[] oldBars = new Control[pnl.Controls.Count];
+            pnl.Controls.CopyTo(oldBars, 0);
             pnl.Controls.Clear();
+            foreach (Control c in oldBars) c.Dispose();
             int iTop = 28, ispace = 6;
             // Needs at least two inputs, since iInNum / 2 is the divisor. With 16 inputs and a 577
             // px panel: (577 - 56 - 6*7) / 8 = 59 px per bar.
@@ -144,7 +147,7 @@ namespace AppClient
         {
             MixBar mb = sender as MixBar;
             CSysMess.Dm.MixList[_chn][mb.Name].Gain = Convert.ToByte(mb.Value);
-            tm_Gain.Channel = mb.Name;
+            tm_Gain.Channel = _chn;
             tm_Gain.Enabled = true;
         }
 
@@ -155,10 +158,11 @@ namespace AppClient
             tm_Gain.Enabled = false;
             byte[] buff = null;
             // Example: "Out3" gives output 3.
-            byte bOutput = byte.Parse(_chn.Replace("Out", ""));
+            string sChn = tm_Gain.Channel.ToString();
+            byte bOutput = byte.Parse(sChn.Replace("Out", ""));
             // Sends the whole mix of the output, not just the bar that moved, so one send after a
             // burst of drags covers every change.
-            AmFunBuild.MixSet(CSysMess.Dm.DevInfo.ProId, bOutput, CSysMess.Dm.MixList[_chn], true, ref buff);
+            AmFunBuild.MixSet(CSysMess.Dm.DevInfo.ProId, bOutput, CSysMess.Dm.MixList[sChn], true, ref buff);
         }
         #endregion
 
