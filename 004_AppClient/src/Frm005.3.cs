@@ -289,7 +289,8 @@ namespace AppClient
                 // shared object.
                 if(lnk!="") mess.HpfList[lnk].Hlpf=(Hlpf)mess.HpfList[_chn].Hlpf.Clone();
                 // The value is stored now and sending is left to tmHlp; HlpfType records which
-                // filter to send.
+                // filter to send, so a pending low-pass edit is sent first.
+                if (tmHlp.Enabled && tmHlp.HlpfType == "L") tmHlp_Elapsed(tmHlp, null);
                 tmHlp.HlpfType = "H";
             }
             else
@@ -298,6 +299,7 @@ namespace AppClient
                 // The top of the range, 22000 Hz, bypasses the low-pass.
                 mess.LpfList[_chn].Hlpf.Bypass=mess.LpfList[_chn].Hlpf.Fc>=22000? (byte)1 :(byte)0; 
                 if(lnk!="") mess.LpfList[lnk].Hlpf=(Hlpf)mess.LpfList[_chn].Hlpf.Clone();
+                if (tmHlp.Enabled && tmHlp.HlpfType == "H") tmHlp_Elapsed(tmHlp, null);
                 tmHlp.HlpfType = "L";
             }
             this.RefreshFc();
@@ -916,6 +918,8 @@ namespace AppClient
             // match a BoosterList key.
             string type = upDown.Name.Split('_')[1];
             mess.BoosterList[type].Booster.Value=upDown.Value;
+            if (this.tm_Booster.Enabled && this.tm_Booster.Channel != type)
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.BoosterList[this.tm_Booster.Channel], (ushort)DevCmd.Auxmode, false);
             // tm_Booster sends the booster named in Channel when it elapses.
             this.tm_Booster.Channel = type;
             this.tm_Booster.Enabled=true;         
