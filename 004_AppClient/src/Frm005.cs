@@ -330,6 +330,7 @@ namespace AppClient
 
                 // Records which filter is pending, so the timer handler knows whether to send the
                 // high-pass or the low-pass frame.
+                if (this.tmHlp.Enabled && this.tmHlp.HlpfType == "L") this.tmHlp_Elapsed(this.tmHlp, null);
                 this.tmHlp.HlpfType = "H";
             }
             else
@@ -355,6 +356,7 @@ namespace AppClient
                     break;
                 }
 
+                if (this.tmHlp.Enabled && this.tmHlp.HlpfType == "H") this.tmHlp_Elapsed(this.tmHlp, null);
                 this.tmHlp.HlpfType = "L";
             }
 
@@ -363,8 +365,9 @@ namespace AppClient
             Frm002 f002 = AppCommon.OpenForm["Frm002"] as Frm002;
             f002.RefreshHlp();
 
-            // Frames are not built here; they are built when tmHlp elapses and carry the model as
-            // it stands then, so several quick edits end in the latest value being sent.
+            // Frames for this change are not built here; they are built when tmHlp elapses and
+            // carry the model as it stands then, so several quick edits end in the latest value
+            // being sent.
             this.tmHlp.Enabled = true;
         }
 
@@ -1044,6 +1047,8 @@ namespace AppClient
 
             // One timer serves all three boosters and holds only the most recently changed
             // channel.
+            if (this.tm_Booster.Enabled && this.tm_Booster.Channel != chnIndex)
+                FrameBuild.BuildFrame(CSysMess.CurDevRow, dev.BoosterList[this.tm_Booster.Channel], 19, false);
             this.tm_Booster.Channel = chnIndex;
             this.tm_Booster.Enabled = true;
 

@@ -201,6 +201,13 @@ namespace AppClient.Tests
                 app.Reconnect();
                 Assert.Equal(120u, Hpf.Fc);
                 Assert.Equal(120f, app.Ui(() => h.Value));
+
+                // a low-pass cutoff typed within the same send interval does not drop this one
+                Type(h, "150");
+                Type(Ctl<UpDownText>(F5, "upTxt_L"), "8000");
+                Settle();
+                Assert.Equal(150u, app.Stored(app.Dev.HpfList["Out0"], 18).Hlpf.Fc);
+                Assert.Equal(8000u, app.Stored(app.Dev.LpfList["Out0"], 18).Hlpf.Fc);
             }
             finally { Filters(); }
         }
@@ -316,17 +323,24 @@ namespace AppClient.Tests
         public void BassBoost_TypedValue_ReachesTheDevice()
         {
             UpDownText bass = Ctl<UpDownText>(F5, "upTxt_Bass");
+            UpDownText treble = Ctl<UpDownText>(F5, "upTxt_Treble");
             try
             {
+                // the treble typed just before, within the same send interval, is sent too
+                Type(treble, "3");
                 Type(bass, "4");
                 Settle();
                 app.Dev.BoosterList["Bass"].Booster.Value = 0;
+                app.Dev.BoosterList["Treble"].Booster.Value = 0;
                 app.Reconnect();
                 Assert.Equal(4f, app.Dev.BoosterList["Bass"].Booster.Value);
+                Assert.Equal(3f, app.Dev.BoosterList["Treble"].Booster.Value);
                 Assert.Equal(4f, app.Ui(() => bass.Value));
             }
             finally
             {
+                Type(treble, "0");
+                Settle();
                 Type(bass, "0");
                 Settle();
             }
