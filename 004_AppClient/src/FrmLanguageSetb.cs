@@ -34,7 +34,7 @@ namespace AppClient
             if (datagrid.Rows.Count == 0) return;
             if (MessageBox.Show("是否确认删除所选？", "提问", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
 
-            DataRow[] drs = CSysMess.TextDt.Select("SelectBox='T'");
+            DataRow[] drs = CSysMess.TextDt.Select("SelectBox='T' and frm='" + _classname + "' and texttype=2");
             if (drs.Length == 0) return;
             int drstotal = drs.Length;
 
