@@ -632,6 +632,8 @@ namespace AppClient
             ofDialog.RestoreDirectory = true;
             if (ofDialog.ShowDialog() != DialogResult.OK) return;
             string path = ofDialog.FileName;
+            try
+            {
             using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read))
             {
                 byte[] fileData = new byte[fs.Length];
@@ -656,6 +658,11 @@ namespace AppClient
                 UsbDataSend.DataList.Enqueue(_datalist.Dequeue());
                 RefreshForm();
 
+            }
+            }
+            catch (Exception ex)
+            {
+                AppCommon.ShowTips(ex.ToString());
             }
 
         }
