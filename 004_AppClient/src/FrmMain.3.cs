@@ -1058,12 +1058,17 @@ namespace AppClient
                         pc.PresetNo = (uint)_presetIndex;
                         pc.SaveFlag = 1;
                         DataFrame ff = FrameBuild.BuildFrame(CSysMess.CurDevRow, pc, 13);
+                        _tempDic = new Queue<DataFrame>();
                         _tempDic.Enqueue(ff);
 
-                        _tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, 6, 0, false);
+                        Queue<DataFrame> devParams = AppCommon.GetDevParam(CSysMess.CurDevRow, 6, 0, false);
+                        while (devParams.Count > 0)
+                        {
+                            _tempDic.Enqueue(devParams.Dequeue());
+                        }
                         ProPresetSave sa = new ProPresetSave();
                         sa.PresetNo = _presetIndex;
-                        sa.PresetName = i.ToString().PadRight(20, ' ').ToCharArray();
+                        sa.PresetName = _fac.PresetNames[_presetIndex].PadRight(20, ' ').ToCharArray();
                         DataFrame df = FrameBuild.BuildFrame(CSysMess.CurDevRow, sa, 10);
                         _tempDic.Enqueue(df);
 
