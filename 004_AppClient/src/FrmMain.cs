@@ -616,10 +616,12 @@ namespace AppClient
             try
             {
                 byte[] tableBuffer = ObjHelper.SerializeObject(fac);
-                FileStream fs = new FileStream(path, FileMode.Create);
-                fs.Write(tableBuffer, 0, tableBuffer.Length);
-                fs.Flush();
-                fs.Close();
+                using (FileStream fs = new FileStream(path, FileMode.Create))
+                {
+                    fs.Write(tableBuffer, 0, tableBuffer.Length);
+                    fs.Flush();
+                    fs.Close();
+                }
                 AppCommon.ShowTips("M0006");
             }
             catch (Exception ex)
@@ -841,6 +843,10 @@ namespace AppClient
                     RefreshForm();
                 }
             }
+            catch (Exception ex)
+            {
+                AppCommon.ShowTips(ex.ToString());
+            }
             finally
             {
                 fs.Close();
@@ -950,8 +956,9 @@ namespace AppClient
                         ppc.PresetNo = _presetIndex;
                         ppc.SaveFlag = (uint)1;
                         DataFrame df3 = FrameBuild.BuildFrame(CSysMess.CurDevRow, ppc, (byte)13);
+                        _tempDic = new Queue<DataFrame>();
                         _tempDic.Enqueue(df3);
-                        _tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, 6, 0, false);
+                        foreach (DataFrame pf in AppCommon.GetDevParam(CSysMess.CurDevRow, 6, 0, false)) _tempDic.Enqueue(pf);
 
                         ProPresetSave pss = new ProPresetSave();
                         pss.PresetNo = _presetIndex;

@@ -232,6 +232,20 @@ namespace AppClient.Tests
         }
 
         [Fact]
+        public void PcLoad_OfAFileThatIsNoPresetFile_ShowsTheErrorAndChangesNothing()
+        {
+            float live = app.Dev.GainList["Out0"].Gain.Value;
+            string path = NewFile("Set");
+            File.WriteAllBytes(path, new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 });
+            Func<string> shown = Watch(false);
+            PickFile(path);
+            app.Handler(app.Main, "ts_Load_Click", Item("ts_Load"));
+            Assert.Equal("FrmMessBox;", shown());
+            Assert.False((bool)AppFixture.Field(app.Main, "_isRead"));
+            Assert.Equal(live, app.Dev.GainList["Out0"].Gain.Value);
+        }
+
+        [Fact]
         public void ExportAll_WritesEveryPresetOfTheDeviceToAFile()
         {
             float live = app.Dev.GainList["Out0"].Gain.Value;
