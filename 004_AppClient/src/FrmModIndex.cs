@@ -34,7 +34,7 @@ namespace AppClient
 
             // Select must run before any Delete, because deleted rows can no longer be read for
             // SelectBox.
-            DataRow[] selrows = dt.Select("SelectBox='T'");
+            DataRow[] selrows = dt.Select(dt.DefaultView.RowFilter == "" ? "SelectBox='T'" : "SelectBox='T' and (" + dt.DefaultView.RowFilter + ")");
             if (selrows.Length == 0) return;
             int iCount = selrows.Length;
             for (int ir = 0; ir < iCount; ir++)
@@ -98,6 +98,7 @@ namespace AppClient
                 dr.SetAdded();
             }
             datagrid.DataSource = dt;
+            _dt = dt;
         }
 
         private void Select_AllRow_CheckedChanged(object sender, EventArgs e)
@@ -116,7 +117,7 @@ namespace AppClient
             DataSet ds = new DataSet();
             // Filtering and dropping the column act on a copy, so the bound grid keeps its
             // SelectBox column.
-            DataTable dt1 = (datagrid.DataSource as DataTable).Copy();
+            DataTable dt1 = (datagrid.DataSource as DataTable).DefaultView.ToTable();
             DataView dv = new DataView(dt1);
             dv.RowFilter = "SelectBox='T'";
             DataTable dt2 = dv.ToTable();
@@ -127,8 +128,8 @@ namespace AppClient
 
             SaveFileDialog sfd = new SaveFileDialog();
             sfd.Filter = "xml files(*.xml)|*.xml";
-            sfd.FilterIndex = 2;
-            sfd.DefaultExt = ".txt";
+            sfd.FilterIndex = 1;
+            sfd.DefaultExt = ".xml";
             sfd.RestoreDirectory = true;
             if (sfd.ShowDialog() != DialogResult.OK)
                 return;
@@ -144,17 +145,18 @@ namespace AppClient
         {
             if (txt_Id.Text == "")
             {
+                _dt.DefaultView.RowFilter = "";
                 datagrid.DataSource = _dt;
             }
             else
             {
-                DataView dv = new DataView(_dt);
+                DataView dv = _dt.DefaultView;
                 try
                 {
                     // While the filter text is not a complete expression, the exception is
                     // swallowed and the grid keeps its last view.
                     dv.RowFilter = "proid=" + txt_Id.Text;
-                    datagrid.DataSource = dv.ToTable();
+                    datagrid.DataSource = _dt;
                 }
                 catch (InvalidExpressionException)
                 {
