@@ -52,6 +52,7 @@ namespace AppClient
             {
                 MessageBox.Show("删除成功！");
                 CSysMess.TextDt.AcceptChanges();
+                dt.AcceptChanges();
             }
             else
             {
@@ -76,6 +77,7 @@ namespace AppClient
             {
                 MessageBox.Show("保存成功！");
                 CSysMess.TextDt.AcceptChanges();
+                dt.AcceptChanges();
             }
             else
             {
