@@ -353,7 +353,7 @@ namespace AppClient
             }
         }
 
-        [DefaultValue(0)]
+        [DefaultValue(1)]
         [Category("附加属性")]
         [Description("指定显示的小数位")]
         public virtual int Places
@@ -449,7 +449,7 @@ namespace AppClient
 
         [Category("附加属性")]
         [Description("刻度最大格步进值")]
-        [DefaultValue(100)]
+        [DefaultValue(1)]
         public int TickLargeStep
         {
             get { return _tickLargeStep; }
@@ -873,9 +873,11 @@ namespace AppClient
             {
                 switch (keyData)
                 {
-                    // Down and Up clamp to the control's MinValue/MaxValue. They raise
-                    // ValueChanged on every press, even when the value is already at the limit.
+                    // Down and Up clamp to the control's MinValue/MaxValue and do nothing when
+                    // ReadOnly is set. Otherwise they raise ValueChanged on every press, even when
+                    // the value is already at the limit.
                     case Keys.Down:
+                        if (_readonly) break;
                         float oldValue = _value;
                         oldValue = oldValue - _smallChange;
                         if (oldValue < _minValue) { oldValue = _minValue; }
@@ -883,6 +885,7 @@ namespace AppClient
                         if (ValueChanged != null) ValueChanged(this, new EventArgs());
                         break;
                     case Keys.Up:
+                        if (_readonly) break;
                         oldValue = _value;
                         oldValue = oldValue + _smallChange;
                         if (oldValue > _maxValue) { oldValue = _maxValue; }
@@ -978,6 +981,8 @@ namespace AppClient
             if (temp > 0)
                 text = "+" + text;
             g.DrawString(text, font, brush, drawRect.Left + drawRect.Width / 2,drawRect.Top, format);
+            brush.Dispose();
+            format.Dispose();
         }
 
         //绘制TrackBar左侧的刻度线
@@ -1014,6 +1019,7 @@ namespace AppClient
             // The top line is drawn separately because the loop may stop one step below the
             // maximum.
             g.DrawLine(pen, drawRect.Left, drawRect.Top, drawRect.Right, drawRect.Top);
+            pen.Dispose();
         }
 
         //控件的整体大小发生变化时触发
