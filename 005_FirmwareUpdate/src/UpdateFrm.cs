@@ -183,7 +183,7 @@ namespace FirmwareUpdate
         /// <summary>
         /// The image file starts with a 16-byte header whose first two bytes, little-endian, give
         /// proId; only the bytes after it are sent. Example: a 2064-byte file yields 2048 data
-        /// bytes. Files shorter than 16 bytes fail silently and leave the earlier image in place.
+        /// bytes. Files shorter than 16 bytes fail silently and clear the earlier image.
         /// </summary>
         private void ReadBinMess()
         {
@@ -197,21 +197,22 @@ namespace FirmwareUpdate
                 if (File.Exists(path))
                 {
                     txt_BinPath.Text = path;
-                    // ReadWrite access fails on read-only files; the empty catch then keeps the
-                    // previous image.
-                    FileStream r = new FileStream(path, FileMode.Open, FileAccess.ReadWrite);
-                    byte[] data = new byte[16];
-                    r.Read(data, 0, 16);
-                    byte[] temp = new byte[2] { data[0], data[1] };
-                    proId = BitConverter.ToUInt16(temp, 0);
-                    byte[] bindata = new byte[r.Length - 16];
-                    r.Position = 16;
-                    r.Read(bindata, 0, bindata.Length);
-                    _binData = bindata;
-                    r.Close();
+                    // A file that cannot be loaded clears the previous image.
+                    using (FileStream r = new FileStream(path, FileMode.Open, FileAccess.Read))
+                    {
+                        byte[] data = new byte[16];
+                        r.Read(data, 0, 16);
+                        byte[] temp = new byte[2] { data[0], data[1] };
+                        proId = BitConverter.ToUInt16(temp, 0);
+                        byte[] bindata = new byte[r.Length - 16];
+                        r.Position = 16;
+                        r.Read(bindata, 0, bindata.Length);
+                        _binData = bindata;
+                        r.Close();
+                    }
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { _binData = null; }
         }
 
         /// <summary>
@@ -333,7 +334,7 @@ namespace FirmwareUpdate
 
         private void btn_Close_Click(object sender, EventArgs e)
         {
-            UsbDataSend.SendStart();
+            UsbDataSend.SendStop();
             UsbDataSend.CloseUSB();
             if (!ExitApp)
             {
@@ -511,14 +512,23 @@ namespace FirmwareUpdate
             string fielpath = Application.StartupPath + "\\config.xml";
             DataSet ds = new DataSet();
             ds.Tables.Add(dt.Copy());
-            FileStream stream = new FileStream(fielpath, FileMode.Create);
-            System.Xml.XmlTextWriter writer = new System.Xml.XmlTextWriter(stream, Encoding.GetEncoding("gb2312"));
-            writer.Formatting = System.Xml.Formatting.Indented;
-            writer.Indentation = 6;
-            writer.WriteStartDocument();
-            ds.WriteXml(writer);
-            writer.Close();
-            stream.Close();
+            try
+            {
+                using (FileStream stream = new FileStream(fielpath, FileMode.Create))
+                {
+                    System.Xml.XmlTextWriter writer = new System.Xml.XmlTextWriter(stream, Encoding.GetEncoding("gb2312"));
+                    writer.Formatting = System.Xml.Formatting.Indented;
+                    writer.Indentation = 6;
+                    writer.WriteStartDocument();
+                    ds.WriteXml(writer);
+                    writer.Close();
+                    stream.Close();
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
 
         }
 
@@ -537,6 +547,8 @@ namespace FirmwareUpdate
         {
             // Stops sending and releases the device before exit so no USB traffic outlives the
             // window.
+            UsbDataSend.DevRecData -= DevRecData;
+            UsbDataSend.OnDeviceRemoved -= OnDeviceRemoved;
             UsbDataSend.SendStop();
             UsbDataSend.CloseUSB();
             if (!ExitApp)

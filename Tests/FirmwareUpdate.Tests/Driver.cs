@@ -116,6 +116,14 @@ namespace FirmwareUpdate.Tests
                 case "missing":
                     Click("btn_Ok");
                     WaitTip("C0008");
+                    Dismiss();
+                    // an image, then a file too short to be one: the earlier image is not flashed
+                    string shortBin = Path.Combine(Path.GetDirectoryName(_bin), "short.bin");
+                    File.WriteAllBytes(shortBin, new byte[8]);
+                    Drop(_bin);
+                    Drop(shortBin);
+                    Click("btn_Ok");
+                    WaitTip("C0008");
                     Check(job, () => Assert.Null(FirmwareDevice.Image));
                     break;
                 case "refused":
