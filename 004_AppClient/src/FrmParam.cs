@@ -35,7 +35,7 @@ namespace AppClient
             DataTable dt = datagrid.DataSource as DataTable;
             // "T" matches the TrueValue of the grid's check box column; unticked rows hold "F" or
             // null.
-            DataRow[] rows = dt.Select("SelectBox='T'");
+            DataRow[] rows = dt.Select(dt.DefaultView.RowFilter == "" ? "SelectBox='T'" : "SelectBox='T' and (" + dt.DefaultView.RowFilter + ")");
             if (rows.Length == 0) return;
             int cnt = rows.Length;
             for (int i = 0; i < cnt; i++)
@@ -119,7 +119,7 @@ namespace AppClient
             DataSet _dataset = new DataSet();
 
             // Works on a copy so removing columns below leaves the grid's table intact.
-            DataTable table = (datagrid.DataSource as DataTable).Copy();
+            DataTable table = (datagrid.DataSource as DataTable).DefaultView.ToTable();
             DataView view = new DataView(table);
             view.RowFilter = "SelectBox='T'";
             DataTable dt1 = view.ToTable();
@@ -137,8 +137,8 @@ namespace AppClient
 
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
             saveFileDialog1.Filter = "xml files(*.xml)|*.xml";
-            saveFileDialog1.FilterIndex = 2;
-            saveFileDialog1.DefaultExt = ".txt";
+            saveFileDialog1.FilterIndex = 1;
+            saveFileDialog1.DefaultExt = ".xml";
             saveFileDialog1.RestoreDirectory = true;
             if (saveFileDialog1.ShowDialog() != DialogResult.OK) return;
             string filename = saveFileDialog1.FileName;
@@ -154,6 +154,7 @@ namespace AppClient
         {
             if (txt_Id.Text == "")
             {
+                _dt.DefaultView.RowFilter = "";
                 datagrid.DataSource = _dt;
                 return;
             }
@@ -161,10 +162,9 @@ namespace AppClient
             // Only a parsed number reaches the filter text; other input leaves the current view
             // unchanged. For "12" the filter becomes proid=12.
             if (!long.TryParse(txt_Id.Text, out id)) return;
-            DataView view = new DataView(_dt);
+            DataView view = _dt.DefaultView;
             view.RowFilter = "proid=" + id;
-            // ToTable returns a new table, so edits in the filtered view never reach _dt.
-            datagrid.DataSource = view.ToTable(); ;
+            datagrid.DataSource = _dt;
         }
     }
 }
