@@ -189,7 +189,10 @@ namespace AppClient
             // Bars are rebuilt only when the channel count changes; with an equal count the
             // existing bars and their handlers are kept.
             if (pnl_G.Controls.Count == mess.GainList.Keys.Count) return;
+            Control[] oldBars = new Control[pnl_G.Controls.Count];
+            pnl_G.Controls.CopyTo(oldBars, 0);
             pnl_G.Controls.Clear();
+            foreach (Control c in oldBars) c.Dispose();
             int j = 0;
             int left = mess.GainList.Keys.Count == 8 ? 0 : 0;
             // jj is the integer gap between the 78-pixel bars. With the designer width of 651 and

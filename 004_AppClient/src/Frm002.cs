@@ -185,7 +185,10 @@ Color.FromArgb(238, 106, 167)};
             // When the panel already holds as many controls as the channel has bands, the existing
             // sliders are kept as they are.
             if (mess.PeqList[_chn].Length == pnl_Eqc.Controls.Count) return;
+            Control[] oldEqcs = new Control[pnl_Eqc.Controls.Count];
+            pnl_Eqc.Controls.CopyTo(oldEqcs, 0);
             pnl_Eqc.Controls.Clear();
+            foreach (Control c in oldEqcs) c.Dispose();
             Eq.PeqCount = mess.PeqList[_chn].Length;
             // Gap between sliders, chosen by band count: 15→35, 25→8, 31→0, 7→124, anything else
             // 85.
