@@ -695,6 +695,8 @@ namespace AppClient
             ofd.RestoreDirectory = true;
             if (ofd.ShowDialog() != DialogResult.OK) return;
             string path = ofd.FileName;
+            try
+            {
             using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read))
             {
                 byte[] bt = new byte[fs.Length];
@@ -716,6 +718,11 @@ namespace AppClient
                 _isRead = true;
                 UsbDataSend.DataList.Enqueue(_datalist.Dequeue());
                 RefreshForm();
+            }
+            }
+            catch (Exception ex)
+            {
+                AppCommon.ShowTips(ex.ToString());
             }
 
         }

@@ -18,6 +18,7 @@ namespace AppClient
         bool _activity = false;
         string _indexText = "";
         Font _textFont = new Font("Verdana", 8.25f, FontStyle.Italic, GraphicsUnit.Point, ((byte)(0)));
+        bool _ownsTextFont = true;
         float X = 32;
         float Y = 162;
         int theight = 5;
@@ -368,6 +369,7 @@ namespace AppClient
             set
             {
                 _textFont = value;
+                _ownsTextFont = false;
                 this.Invalidate(false);
             }
         }
@@ -590,7 +592,9 @@ namespace AppClient
             float y1 = this.Height / Y;
             // This replaces any font set through TextFont. 8.25 pt times the factor gives 16.5 pt
             // at 64 pixels wide.
+            if (_ownsTextFont && _textFont != null) _textFont.Dispose();
             _textFont = new System.Drawing.Font("Verdana", txt * x1, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            _ownsTextFont = true;
             this.tBar.TrackLineHeight = Convert.ToInt32(theight * x1);
             // Keeps the 14:19 thumb aspect, so the height is 19 times the factor.
             this.tBar.TrackerSize = new System.Drawing.Size(Convert.ToInt32(tsize.Width * x1), Convert.ToInt32(tsize.Width * x1 * tsize.Height / tsize.Width));

@@ -315,9 +315,8 @@ namespace AppClient
                 // Copy() gives the linked output its own object, so a later edit to one channel
                 // does not change the other through a shared reference.
                 if (dualChn != "") CSysMess.Dm.HpList[dualChn] = CSysMess.Dm.HpList[_chn].Copy();
-                // Tells tmHlp_Elapsed which filter to send. A later edit to the other filter
-                // overwrites this before the timer fires.
-                tmHlp.HlpfType = "H";
+                // Tells tmHlp_Elapsed which filters to send. Pending edits are combined.
+                tmHlp.HlpfType = (tmHlp.Enabled && tmHlp.HlpfType != "H") ? "HL" : "H";
             }
             else
             {
@@ -326,7 +325,7 @@ namespace AppClient
                 // bypassed.
                 CSysMess.Dm.LpList[_chn].Bypass=(CSysMess.Dm.LpList[_chn].Fc>=20000?(byte)1:(byte)0);
                 if (dualChn != "") CSysMess.Dm.LpList[dualChn] = CSysMess.Dm.LpList[_chn].Copy();
-                tmHlp.HlpfType = "L";
+                tmHlp.HlpfType = (tmHlp.Enabled && tmHlp.HlpfType != "L") ? "HL" : "L";
             }
             //-------------------------------------
             Frm002 frm = AppCommon.OpenForm["Frm002"] as Frm002;
@@ -339,7 +338,7 @@ namespace AppClient
 
         /// <summary>
         /// Runs on the form thread, because the designer sets SynchronizingObject to this form. It
-        /// sends the current model for the last-edited filter side of _chn and then of the linked
+        /// sends the current model for the pending filter sides of _chn and then of the linked
         /// output.
         /// </summary>
         private void tmHlp_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
@@ -349,7 +348,7 @@ namespace AppClient
             byte[] res = null;
             byte chnid;
             string dualChn = AppCommon.FindOtherChannel(_chn);
-            if (tmHlp.HlpfType == "H")
+            if (tmHlp.HlpfType.Contains("H"))
             {
                 chnid = byte.Parse(_chn.Replace("Out", ""));
                 AmFunBuild.ChHpSet(CSysMess.Dm.DevInfo.ProId, 0, chnid, CSysMess.Dm.HpList[_chn], true, ref res);
@@ -362,7 +361,7 @@ namespace AppClient
                     AmFunBuild.ChHpSet(CSysMess.Dm.DevInfo.ProId, 0, chnid, CSysMess.Dm.HpList[dualChn], true, ref res);
                 }
             }
-            else
+            if (tmHlp.HlpfType.Contains("L"))
             {
                 chnid = byte.Parse(_chn.Replace("Out", ""));
                 AmFunBuild.ChLpSet(CSysMess.Dm.DevInfo.ProId, 0, chnid, CSysMess.Dm.LpList[_chn], true, ref res);

@@ -415,7 +415,7 @@ namespace AppClient
             this.eqc_1.Gain = 0F;
             this.eqc_1.IndexText = "2";
             this.eqc_1.LeftRightKeyIncrement = 0.02F;
-            this.eqc_1.Location = new System.Drawing.Point(39, 3);
+            this.eqc_1.Location = new System.Drawing.Point(169, 3);
             this.eqc_1.MaxQ = 50F;
             this.eqc_1.MaxValue = 15F;
             this.eqc_1.MinQ = 0.3F;

@@ -544,8 +544,8 @@ namespace AppClient
                 float num4 = num2 / 2f;
                 float num5 = num3 / 100f;
                 float num6 = num4 / 150f;
-                float num7 = ((mess.DelayMode.DelayMd.PX * AppCommon.NewX) + (this.btn_p.Width / 2)) - num3;
-                float num9 = num4 - ((mess.DelayMode.DelayMd.PY * AppCommon.NewY) + (this.btn_p.Height / 2));
+                float num7 = (mess.DelayMode.DelayMd.PX * AppCommon.NewX) - num3;
+                float num9 = num4 - (mess.DelayMode.DelayMd.PY * AppCommon.NewY);
                 float num10 = num7 / num5;
                 float num11 = num9 / num6;
                 this.btn_p.Left = (int) mess.DelayMode.DelayMd.PX;
@@ -553,7 +553,7 @@ namespace AppClient
                 this.btn_p.Tag = this.btn_p.Width + ":" + this.btn_p.Height + ":" + this.btn_p.Left + ":" + this.btn_p.Top + ":" + this.btn_p.Font.Size;
                 this.btn_p.Visible = true;
                 mess.DelayMode.DelayMd.Mode = 1;
-                this.ConputeDelay(num7, num9);
+                this.ConputeDelay(num10, num11);
                 FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.DelayMode, 6, false);
             }
             else
@@ -582,9 +582,9 @@ namespace AppClient
             float num6 = num4 / 150f;
             // x and y are pixel offsets of the point's centre from the middle of the free area,
             // with y positive upward. Example: pBox 140x246 and btn_p 28x28 give half-spans of 56
-            // and 109. Left 42 and Top 95 give x=0, y=0.
-            float num7 = (this.btn_p.Left + (this.btn_p.Width / 2)) - num3;
-            float num9 = num4 - (this.btn_p.Top + (this.btn_p.Height / 2));
+            // and 109. Left 56 and Top 109 give x=0, y=0.
+            float num7 = this.btn_p.Left - num3;
+            float num9 = num4 - this.btn_p.Top;
             float num10 = num7 / num5;
             float num11 = num9 / num6;
             this.ConputeDelay(num10, num11);

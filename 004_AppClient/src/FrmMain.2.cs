@@ -608,10 +608,12 @@ namespace AppClient
             try
             {
                 byte[] fileData = ObjHelper.SerializeObject(fac);
-                FileStream fs = new FileStream(path, FileMode.Create);
-                fs.Write(fileData, 0, fileData.Length);
-                fs.Flush();
-                fs.Close();
+                using (FileStream fs = new FileStream(path, FileMode.Create))
+                {
+                    fs.Write(fileData, 0, fileData.Length);
+                    fs.Flush();
+                    fs.Close();
+                }
                 AppCommon.ShowTips("M0006");
             }
             catch (Exception e)

@@ -673,10 +673,12 @@ namespace AppClient
             try
             {
                 byte[] buffer = ObjHelper.SerializeObject(fac);
-                FileStream fileStream = new FileStream(path, FileMode.Create);
-                fileStream.Write(buffer, 0, buffer.Length);
-                fileStream.Flush();
-                fileStream.Close();
+                using (FileStream fileStream = new FileStream(path, FileMode.Create))
+                {
+                    fileStream.Write(buffer, 0, buffer.Length);
+                    fileStream.Flush();
+                    fileStream.Close();
+                }
                 AppCommon.ShowTips("M0006");
             }
             catch (Exception ex)
@@ -892,6 +894,8 @@ namespace AppClient
             if (olg.ShowDialog() != DialogResult.OK)
                 return;
             string path = olg.FileName;
+            try
+            {
             using (FileStream aFile = new FileStream(path, FileMode.Open, FileAccess.Read))
             {
                 byte[] buffer = new byte[aFile.Length];
@@ -932,6 +936,11 @@ namespace AppClient
                 {
                     RefreshForm();
                 }
+            }
+            }
+            catch (Exception ex)
+            {
+                AppCommon.ShowTips(ex.ToString());
             }
         }
 
