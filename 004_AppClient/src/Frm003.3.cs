@@ -99,9 +99,9 @@ namespace AppClient
             {
                 if (control is SpeakControl)
                 {
-                    SpeakControl control2 = control as SpeakControl;
-                    control2.Click += new EventHandler(this.delay_Click);
-                    control2.ValueChanged += new EventHandler(this.delay_ValueChanged);
+                    SpeakControl speaker = control as SpeakControl;
+                    speaker.Click += new EventHandler(this.delay_Click);
+                    speaker.ValueChanged += new EventHandler(this.delay_ValueChanged);
                 }
             }
             this.tm_Send.Elapsed += new System.Timers.ElapsedEventHandler(this.tm_Send_Elapsed);
@@ -133,83 +133,83 @@ namespace AppClient
                 this._chn = "Out0";
                 this._unit = CSysMess.SystemSet.DelayUnit;
                 DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
-                string[] strArray = this.s8.Split(new char[] { ';' });
-                string[] strArray2 = this.s10.Split(new char[] { ';' });
-                Dictionary<string, string> dictionary = new Dictionary<string, string>();
-                Dictionary<string, string> dictionary2 = new Dictionary<string, string>();
-                foreach (string str in strArray)
+                string[] entries8 = this.s8.Split(new char[] { ';' });
+                string[] entries10 = this.s10.Split(new char[] { ';' });
+                Dictionary<string, string> layout8 = new Dictionary<string, string>();
+                Dictionary<string, string> layout10 = new Dictionary<string, string>();
+                foreach (string entry in entries8)
                 {
                     // Each entry splits into name and "x, y". int.Parse accepts the leading space
                     // after the comma.
-                    string[] strArray3 = str.Split('|');
-                    dictionary.Add(strArray3[0], strArray3[1]);
+                    string[] parts = entry.Split('|');
+                    layout8.Add(parts[0], parts[1]);
                 }
-                foreach (string str2 in strArray2)
+                foreach (string entry in entries10)
                 {
-                    string[] strArray4 = str2.Split('|');
-                    dictionary2.Add(strArray4[0], strArray4[1]);
+                    string[] parts = entry.Split('|');
+                    layout10.Add(parts[0], parts[1]);
                 }
                 foreach (Control control in this.pBox1.Controls)
                 {
                     if (control is SpeakControl)
                     {
-                        SpeakControl control2 = control as SpeakControl;
+                        SpeakControl speaker = control as SpeakControl;
                         // Only outputs that the device reports in DelayList are shown. Every
                         // visible control must have an entry in the chosen layout table, or the
                         // lookup throws.
-                        control2.Visible = mess.DelayList.ContainsKey(control2.Name);
-                        if (control2.Visible)
+                        speaker.Visible = mess.DelayList.ContainsKey(speaker.Name);
+                        if (speaker.Visible)
                         {
                             // With 6 or 8 outputs, Out6 and Out7 are the bottom pair and get side
                             // labels. With other counts that role moves to Out8 and Out9.
                             if ((mess.DelayList.Keys.Count == 6) || (mess.DelayList.Keys.Count == 8))
                             {
-                                if (control2.Name == "Out6")
+                                if (speaker.Name == "Out6")
                                 {
-                                    control2.Offset = 0;
-                                    control2.TextAlign = SpeakControl.Align.Left;
+                                    speaker.Offset = 0;
+                                    speaker.TextAlign = SpeakControl.Align.Left;
                                 }
-                                if (control2.Name == "Out7")
+                                if (speaker.Name == "Out7")
                                 {
-                                    control2.Offset = 0;
-                                    control2.TextAlign = SpeakControl.Align.Right;
+                                    speaker.Offset = 0;
+                                    speaker.TextAlign = SpeakControl.Align.Right;
                                 }
-                                string[] strArray5 = dictionary[control2.Name].Split(new char[] { ',' });
-                                control2.Left = (int) (int.Parse(strArray5[0]) * AppCommon.NewX);
-                                control2.Top = (int) (int.Parse(strArray5[1]) * AppCommon.NewY);
-                                control2.Width = (int) (control2.Width * AppCommon.NewX);
-                                control2.Height = (int) (control2.Height * AppCommon.NewY);
+                                string[] xy = layout8[speaker.Name].Split(new char[] { ',' });
+                                speaker.Left = (int) (int.Parse(xy[0]) * AppCommon.NewX);
+                                speaker.Top = (int) (int.Parse(xy[1]) * AppCommon.NewY);
+                                speaker.Width = (int) (speaker.Width * AppCommon.NewX);
+                                speaker.Height = (int) (speaker.Height * AppCommon.NewY);
                             }
                             else
                             {
-                                if ((control2.Name == "Out6") || (control2.Name == "Out7"))
+                                if ((speaker.Name == "Out6") || (speaker.Name == "Out7"))
                                 {
-                                    control2.Offset = -5;
-                                    control2.TextAlign = SpeakControl.Align.Bottom;
+                                    speaker.Offset = -5;
+                                    speaker.TextAlign = SpeakControl.Align.Bottom;
                                 }
-                                control2.BringToFront();
-                                if (control2.Name == "Out8")
+                                speaker.BringToFront();
+                                if (speaker.Name == "Out8")
                                 {
-                                    control2.Offset = 0;
-                                    control2.TextAlign = SpeakControl.Align.Left;
+                                    speaker.Offset = 0;
+                                    speaker.TextAlign = SpeakControl.Align.Left;
                                 }
-                                if (control2.Name == "Out9")
+                                if (speaker.Name == "Out9")
                                 {
-                                    control2.Offset = 0;
-                                    control2.TextAlign = SpeakControl.Align.Right;
+                                    speaker.Offset = 0;
+                                    speaker.TextAlign = SpeakControl.Align.Right;
                                 }
-                                string[] strArray6 = dictionary2[control2.Name].Split(new char[] { ',' });
-                                control2.Left = int.Parse(strArray6[0]);
-                                control2.Top = int.Parse(strArray6[1]);
+                                string[] xy = layout10[speaker.Name].Split(new char[] { ',' });
+                                speaker.Left = int.Parse(xy[0]);
+                                speaker.Top = int.Parse(xy[1]);
                                 // The unscaled design geometry is recorded in Tag before scaling,
                                 // so SetTag keeps the base size and later rescales do not
                                 // compound.
-                                control2.Tag = control2.Width + ":" + control2.Height + ":" + control2.Left + ":" + control2.Top + ":" + control2.Font.Size;
-                                AppCommon.SetTag(control2);
-                                control2.Left = (int) (int.Parse(strArray6[0]) * AppCommon.NewX);
-                                control2.Top = (int) (int.Parse(strArray6[1]) * AppCommon.NewY);
-                                control2.Width = (int) (control2.Width * AppCommon.NewX);
-                                control2.Height = (int) (control2.Height * AppCommon.NewY);
+                                speaker.Tag = speaker.Width + ":" + speaker.Height + ":" + speaker.Left + ":" + speaker.Top + ":" + speaker.Font.Size;
+                                AppCommon.SetTag(speaker);
+                                speaker.Left = (int) (int.Parse(xy[0]) * AppCommon.NewX);
+                                speaker.Top = (int) (int.Parse(xy[1]) * AppCommon.NewY);
+                                speaker.Width = (int) (speaker.Width * AppCommon.NewX);
+                                speaker.Height = (int) (speaker.Height * AppCommon.NewY);
                                 // Out8 and Out9 share a row with the picture area, so they are
                                 // pushed behind the other controls.
                                 this.Out8.SendToBack();
@@ -249,22 +249,22 @@ namespace AppClient
                 // The device definition table gives the Time limits in ms. The lookup needs at
                 // least one matching row, or rowArray[0] throws.
                 DataRow[] rowArray = table.Select("module='Delay' and chntype='Out' and parmname='Time'");
-                float num = float.Parse(rowArray[0]["maxvalue"].ToString());
-                float num2 = float.Parse(rowArray[0]["minvalue"].ToString());
-                ushort num3 = Convert.ToUInt16(CSysMess.CurDevRow["proid"].ToString());
+                float maxTime = float.Parse(rowArray[0]["maxvalue"].ToString());
+                float minTime = float.Parse(rowArray[0]["minvalue"].ToString());
+                ushort proId = Convert.ToUInt16(CSysMess.CurDevRow["proid"].ToString());
                 // The step is 0.01 ms, converted into the display unit, so the arrow keys and the
                 // wheel always move the stored ms value by about the same amount.
-                float num4 = 0.01f;
+                float step = 0.01f;
                 foreach (Control control in this.pBox1.Controls)
                 {
                     if (control is SpeakControl)
                     {
-                        SpeakControl control2 = control as SpeakControl;
-                        control2.Selected = control2.Name == this._chn;
-                        control2.Visible = mess.DelayList.ContainsKey(control2.Name);
-                        if (control2.Visible)
+                        SpeakControl speaker = control as SpeakControl;
+                        speaker.Selected = speaker.Name == this._chn;
+                        speaker.Visible = mess.DelayList.ContainsKey(speaker.Name);
+                        if (speaker.Visible)
                         {
-                            control2.Unit = this._unit;
+                            speaker.Unit = this._unit;
                             string unit = this._unit;
                             if (unit != null)
                             {
@@ -275,31 +275,31 @@ namespace AppClient
                                 {
                                     if (unit == "cm")
                                     {
-                                        control2.MaxValue = AppCommon.MsToOther(num, "cm");
-                                        control2.MinValue = AppCommon.MsToOther(num2, "cm");
-                                        control2.UpDownKeyIncrement = AppCommon.MsToOther(num4, "cm");
-                                        control2.LeftRightKeyIncrement = AppCommon.MsToOther(num4, "cm");
-                                        control2.MouseWheelIncrement = AppCommon.MsToOther(num4, "cm");
-                                        control2.Value = AppCommon.MsToOther(mess.DelayList[control2.Name].Delay.Time, "cm");
+                                        speaker.MaxValue = AppCommon.MsToOther(maxTime, "cm");
+                                        speaker.MinValue = AppCommon.MsToOther(minTime, "cm");
+                                        speaker.UpDownKeyIncrement = AppCommon.MsToOther(step, "cm");
+                                        speaker.LeftRightKeyIncrement = AppCommon.MsToOther(step, "cm");
+                                        speaker.MouseWheelIncrement = AppCommon.MsToOther(step, "cm");
+                                        speaker.Value = AppCommon.MsToOther(mess.DelayList[speaker.Name].Delay.Time, "cm");
                                     }
                                     else if (unit == "inch")
                                     {
-                                        control2.MaxValue = AppCommon.MsToOther(num, "in");
-                                        control2.MinValue = AppCommon.MsToOther(num2, "in");
-                                        control2.UpDownKeyIncrement = AppCommon.MsToOther(num4, "in");
-                                        control2.LeftRightKeyIncrement = AppCommon.MsToOther(num4, "in");
-                                        control2.MouseWheelIncrement = AppCommon.MsToOther(num4, "in");
-                                        control2.Value = AppCommon.MsToOther(mess.DelayList[control2.Name].Delay.Time, "in");
+                                        speaker.MaxValue = AppCommon.MsToOther(maxTime, "in");
+                                        speaker.MinValue = AppCommon.MsToOther(minTime, "in");
+                                        speaker.UpDownKeyIncrement = AppCommon.MsToOther(step, "in");
+                                        speaker.LeftRightKeyIncrement = AppCommon.MsToOther(step, "in");
+                                        speaker.MouseWheelIncrement = AppCommon.MsToOther(step, "in");
+                                        speaker.Value = AppCommon.MsToOther(mess.DelayList[speaker.Name].Delay.Time, "in");
                                     }
                                 }
                                 else
                                 {
-                                    control2.MaxValue = num;
-                                    control2.MinValue = num2;
-                                    control2.UpDownKeyIncrement = num4;
-                                    control2.LeftRightKeyIncrement = num4;
-                                    control2.MouseWheelIncrement = num4;
-                                    control2.Value = mess.DelayList[control2.Name].Delay.Time;
+                                    speaker.MaxValue = maxTime;
+                                    speaker.MinValue = minTime;
+                                    speaker.UpDownKeyIncrement = step;
+                                    speaker.LeftRightKeyIncrement = step;
+                                    speaker.MouseWheelIncrement = step;
+                                    speaker.Value = mess.DelayList[speaker.Name].Delay.Time;
                                 }
                             }
                         }
@@ -307,10 +307,10 @@ namespace AppClient
                 }
                 if (mess.Online)
                 {
-                    string str = mess.DevInf.DevDate.ToString();
+                    string devDate = mess.DevInf.DevDate.ToString();
                     // The bypass entry is offered only when the device firmware date is on or
                     // after the threshold. Offline, its visibility stays as it last was.
-                    this.ts_Bypass.Visible = System.DateTime.Parse(str) >= System.DateTime.Parse("2018-11-23");
+                    this.ts_Bypass.Visible = System.DateTime.Parse(devDate) >= System.DateTime.Parse("2018-11-23");
                 }
                 this.btn_p.Visible = mess.DelayMode.DelayMd.Mode == 1;
                 // PX and PY are stored unscaled and multiplied by the current scale factors for
@@ -396,7 +396,7 @@ namespace AppClient
         {
             SpeakControl control = sender as SpeakControl;
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
-            float num = 0f;
+            float change = 0f;
             string unit = this._unit;
             if (unit != null)
             {
@@ -404,17 +404,17 @@ namespace AppClient
                 {
                     // The control shows the delay in the display unit, so cm and inch values are
                     // converted back to ms before they are stored.
-                    num = control.Value - mess.DelayList[control.Channel].Delay.Time;
+                    change = control.Value - mess.DelayList[control.Channel].Delay.Time;
                     mess.DelayList[control.Channel].Delay.Time = control.Value;
                 }
                 else if (unit == "cm")
                 {
-                    num = control.Value - AppCommon.MsToOther(mess.DelayList[control.Channel].Delay.Time, "cm");
+                    change = control.Value - AppCommon.MsToOther(mess.DelayList[control.Channel].Delay.Time, "cm");
                     mess.DelayList[control.Channel].Delay.Time = AppCommon.OtherToMs(control.Value, "cm");
                 }
                 else if (unit == "inch")
                 {
-                    num = control.Value - AppCommon.MsToOther(mess.DelayList[control.Channel].Delay.Time, "in");
+                    change = control.Value - AppCommon.MsToOther(mess.DelayList[control.Channel].Delay.Time, "in");
                     mess.DelayList[control.Channel].Delay.Time = AppCommon.OtherToMs(control.Value, "in");
                 }
             }
@@ -538,22 +538,22 @@ namespace AppClient
             if (item.Name == "ts_photo")
             {
                 this.btn_Delay.Text = item.Text;
-                float num = this.pBox.Width - this.btn_p.Width;
-                float num2 = this.pBox.Height - this.btn_p.Height;
-                float num3 = num / 2f;
-                float num4 = num2 / 2f;
-                float num5 = num3 / 100f;
-                float num6 = num4 / 150f;
-                float num7 = (mess.DelayMode.DelayMd.PX * AppCommon.NewX) - num3;
-                float num9 = num4 - (mess.DelayMode.DelayMd.PY * AppCommon.NewY);
-                float num10 = num7 / num5;
-                float num11 = num9 / num6;
+                float freeWidth = this.pBox.Width - this.btn_p.Width;
+                float freeHeight = this.pBox.Height - this.btn_p.Height;
+                float halfWidth = freeWidth / 2f;
+                float halfHeight = freeHeight / 2f;
+                float scaleX = halfWidth / 100f;
+                float scaleY = halfHeight / 150f;
+                float offsetX = (mess.DelayMode.DelayMd.PX * AppCommon.NewX) - halfWidth;
+                float offsetY = halfHeight - (mess.DelayMode.DelayMd.PY * AppCommon.NewY);
+                float gridX = offsetX / scaleX;
+                float gridY = offsetY / scaleY;
                 this.btn_p.Left = (int) mess.DelayMode.DelayMd.PX;
                 this.btn_p.Top = (int) mess.DelayMode.DelayMd.PY;
                 this.btn_p.Tag = this.btn_p.Width + ":" + this.btn_p.Height + ":" + this.btn_p.Left + ":" + this.btn_p.Top + ":" + this.btn_p.Font.Size;
                 this.btn_p.Visible = true;
                 mess.DelayMode.DelayMd.Mode = 1;
-                this.ConputeDelay(num10, num11);
+                this.ConputeDelay(gridX, gridY);
                 FrameBuild.BuildFrame(CSysMess.CurDevRow, mess.DelayMode, 6, false);
             }
             else
@@ -574,20 +574,20 @@ namespace AppClient
             // coordinates whatever the window size.
             mess.DelayMode.DelayMd.PX = (short) (this.btn_p.Left / AppCommon.NewX);
             mess.DelayMode.DelayMd.PY = (short) (this.btn_p.Top / AppCommon.NewY);
-            float num = this.pBox.Width - this.btn_p.Width;
-            float num2 = this.pBox.Height - this.btn_p.Height;
-            float num3 = num / 2f;
-            float num4 = num2 / 2f;
-            float num5 = num3 / 100f;
-            float num6 = num4 / 150f;
+            float freeWidth = this.pBox.Width - this.btn_p.Width;
+            float freeHeight = this.pBox.Height - this.btn_p.Height;
+            float halfWidth = freeWidth / 2f;
+            float halfHeight = freeHeight / 2f;
+            float scaleX = halfWidth / 100f;
+            float scaleY = halfHeight / 150f;
             // x and y are pixel offsets of the point's centre from the middle of the free area,
             // with y positive upward. Example: pBox 140x246 and btn_p 28x28 give half-spans of 56
             // and 109. Left 56 and Top 109 give x=0, y=0.
-            float num7 = this.btn_p.Left - num3;
-            float num9 = num4 - this.btn_p.Top;
-            float num10 = num7 / num5;
-            float num11 = num9 / num6;
-            this.ConputeDelay(num10, num11);
+            float offsetX = this.btn_p.Left - halfWidth;
+            float offsetY = halfHeight - this.btn_p.Top;
+            float gridX = offsetX / scaleX;
+            float gridY = offsetY / scaleY;
+            this.ConputeDelay(gridX, gridY);
         }
 
         /// <summary>
@@ -598,93 +598,93 @@ namespace AppClient
         private void ConputeDelay(float x, float y)
         {
             DevMess mess = CSysMess.CurDevRow["mess"] as DevMess;
-            ushort hEX = Convert.ToUInt16(CSysMess.CurDevRow["proid"].ToString());
-            Dictionary<string, Point> dictionary = new Dictionary<string, Point>();
-            Point point = new Point(-100, 0x96);
-            Point point2 = new Point(100, 0x96);
-            Point point3 = new Point(-100, 0);
-            Point point4 = new Point(100, 0);
-            Point point5 = new Point(-100, -150);
-            Point point6 = new Point(100, -150);
-            dictionary.Add("Out0", point);
-            dictionary.Add("Out1", point2);
-            dictionary.Add("Out2", point3);
-            dictionary.Add("Out3", point4);
+            ushort proId = Convert.ToUInt16(CSysMess.CurDevRow["proid"].ToString());
+            Dictionary<string, Point> positions = new Dictionary<string, Point>();
+            Point topLeft = new Point(-100, 150);
+            Point topRight = new Point(100, 150);
+            Point midLeft = new Point(-100, 0);
+            Point midRight = new Point(100, 0);
+            Point bottomLeft = new Point(-100, -150);
+            Point bottomRight = new Point(100, -150);
+            positions.Add("Out0", topLeft);
+            positions.Add("Out1", topRight);
+            positions.Add("Out2", midLeft);
+            positions.Add("Out3", midRight);
             // With 8 outputs, Out6 and Out7 reuse the rear positions of Out4 and Out5, so their
             // delays come out the same.
             if (mess.DelayList.Keys.Count > 4)
             {
-                dictionary.Add("Out4", point5);
-                dictionary.Add("Out5", point6);
+                positions.Add("Out4", bottomLeft);
+                positions.Add("Out5", bottomRight);
             }
             if (mess.DelayList.Keys.Count == 8)
             {
-                Point point7 = new Point(-100, -150);
-                Point point8 = new Point(100, -150);
-                dictionary.Add("Out6", point7);
-                dictionary.Add("Out7", point8);
+                Point bottomLeft2 = new Point(-100, -150);
+                Point bottomRight2 = new Point(100, -150);
+                positions.Add("Out6", bottomLeft2);
+                positions.Add("Out7", bottomRight2);
             }
-            foreach (string str in dictionary.Keys)
+            foreach (string chn in positions.Keys)
             {
-                Point point10 = dictionary[str];
-                double num = Math.Pow((double) (x - point10.X), 2.0);
-                double num2 = Math.Pow((double) (y - point10.Y), 2.0);
-                double num3 = Math.Sqrt(num + num2);
-                if (hEX == 0xf102)
+                Point position = positions[chn];
+                double squareX = Math.Pow(x - position.X, 2.0);
+                double squareY = Math.Pow(y - position.Y, 2.0);
+                double distance = Math.Sqrt(squareX + squareY);
+                if (proId == 0xf102)
                 {
                     // delay = max(0, base - d/34) ms, rounded to 0.01. Example: at (0,0), Out0 is
                     // d = √(100²+150²) ≈ 180.28, so 8 - 5.30 = 2.70 ms. Products 0xf103 and 0xf117
                     // use a base of 10 instead of 8.
-                    double num4 = 8.0 - (num3 / 34.0);
-                    if (num4 < 0.0)
+                    double delay = 8.0 - (distance / 34.0);
+                    if (delay < 0.0)
                     {
-                        num4 = 0.0;
+                        delay = 0.0;
                     }
-                    mess.DelayList[str].Delay.Time = float.Parse(num4.ToString("0.00"));
+                    mess.DelayList[chn].Delay.Time = float.Parse(delay.ToString("0.00"));
                 }
-                else if ((hEX == 0xf104) || (hEX == 0xf114))
+                else if ((proId == 0xf104) || (proId == 0xf114))
                 {
-                    double num5 = 8.0 - (num3 / 34.0);
-                    if (num5 < 0.0)
+                    double delay = 8.0 - (distance / 34.0);
+                    if (delay < 0.0)
                     {
-                        num5 = 0.0;
+                        delay = 0.0;
                     }
-                    mess.DelayList[str].Delay.Time = float.Parse(num5.ToString("0.00"));
+                    mess.DelayList[chn].Delay.Time = float.Parse(delay.ToString("0.00"));
                 }
-                else if (hEX == 0xf103)
+                else if (proId == 0xf103)
                 {
-                    double num6 = 10.0 - (num3 / 34.0);
-                    if (num6 < 0.0)
+                    double delay = 10.0 - (distance / 34.0);
+                    if (delay < 0.0)
                     {
-                        num6 = 0.0;
+                        delay = 0.0;
                     }
-                    mess.DelayList[str].Delay.Time = float.Parse(num6.ToString("0.00"));
+                    mess.DelayList[chn].Delay.Time = float.Parse(delay.ToString("0.00"));
                 }
-                else if (hEX == 0xf117)
+                else if (proId == 0xf117)
                 {
-                    double num7 = 10.0 - (num3 / 34.0);
-                    if (num7 < 0.0)
+                    double delay = 10.0 - (distance / 34.0);
+                    if (delay < 0.0)
                     {
-                        num7 = 0.0;
+                        delay = 0.0;
                     }
-                    mess.DelayList[str].Delay.Time = float.Parse(num7.ToString("0.00"));
+                    mess.DelayList[chn].Delay.Time = float.Parse(delay.ToString("0.00"));
                 }
                 else
                 {
-                    double num8 = 8.0 - (num3 / 34.0);
-                    if (num8 < 0.0)
+                    double delay = 8.0 - (distance / 34.0);
+                    if (delay < 0.0)
                     {
-                        num8 = 0.0;
+                        delay = 0.0;
                     }
-                    mess.DelayList[str].Delay.Time = float.Parse(num8.ToString("0.00"));
+                    mess.DelayList[chn].Delay.Time = float.Parse(delay.ToString("0.00"));
                 }
             }
             foreach (Control control in this.pBox1.Controls)
             {
                 if (control is SpeakControl)
                 {
-                    SpeakControl control2 = control as SpeakControl;
-                    if (control2.Visible)
+                    SpeakControl speaker = control as SpeakControl;
+                    if (speaker.Visible)
                     {
                         string unit = this._unit;
                         if (unit != null)
@@ -693,22 +693,22 @@ namespace AppClient
                             {
                                 if (unit == "cm")
                                 {
-                                    control2.Value = AppCommon.MsToOther(mess.DelayList[control2.Name].Delay.Time, "cm");
+                                    speaker.Value = AppCommon.MsToOther(mess.DelayList[speaker.Name].Delay.Time, "cm");
                                 }
                                 else if (unit == "inch")
                                 {
-                                    control2.Value = AppCommon.MsToOther(mess.DelayList[control2.Name].Delay.Time, "in");
+                                    speaker.Value = AppCommon.MsToOther(mess.DelayList[speaker.Name].Delay.Time, "in");
                                 }
                             }
                             else
                             {
-                                control2.Value = mess.DelayList[control2.Name].Delay.Time;
+                                speaker.Value = mess.DelayList[speaker.Name].Delay.Time;
                             }
                         }
                     }
                 }
             }
-            // The lines must be redrawn now, because the speaker values and the point have moved.
+            // The lines must be redrawn now, because the speaker values and the topLeft have moved.
             this.pBox1.Refresh();
             // The device update is deferred to tm_Delay, so a drag sends frames at most about
             // every 200 ms.
@@ -750,12 +750,12 @@ namespace AppClient
                 {
                     if (control is SpeakControl)
                     {
-                        SpeakControl control2 = control as SpeakControl;
-                        if (control2.Visible)
+                        SpeakControl speaker = control as SpeakControl;
+                        if (speaker.Visible)
                         {
                             // Each line runs from the speaker's anchor point to the centre of
                             // btn_p, with btn_p's position changed from pBox space to pBox1 space.
-                            graphics.DrawLine(pen, control2.SpkLeft + control2.Left, control2.SpkTop + control2.Top, (this.btn_p.Left + (this.btn_p.Width / 2)) + this.pBox.Left, (this.btn_p.Top + (this.btn_p.Height / 2)) + this.pBox.Top);
+                            graphics.DrawLine(pen, speaker.SpkLeft + speaker.Left, speaker.SpkTop + speaker.Top, (this.btn_p.Left + (this.btn_p.Width / 2)) + this.pBox.Left, (this.btn_p.Top + (this.btn_p.Height / 2)) + this.pBox.Top);
                         }
                     }
                 }
