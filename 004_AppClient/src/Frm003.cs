@@ -526,7 +526,7 @@ namespace AppClient
         {
             var mess = CSysMess.CurDevRow["mess"] as DevMess;
             var proid = Convert.ToByte(CSysMess.CurDevRow["proid"].ToString());
-            var volumeTime = new Dictionary<string, Point>();
+            var positions = new Dictionary<string, Point>();
 
             var top_left = new Point(-100, 150);
             var top_right = new Point(100, 150);
@@ -535,35 +535,35 @@ namespace AppClient
             var bottom_left = new Point(-100, -150);
             var bottom_right = new Point(100, -150);
 
-            volumeTime.Add("Out0", top_left);
-            volumeTime.Add("Out1", top_right);
-            volumeTime.Add("Out2", mid_left);
-            volumeTime.Add("Out3", mid_right);
+            positions.Add("Out0", top_left);
+            positions.Add("Out1", top_right);
+            positions.Add("Out2", mid_left);
+            positions.Add("Out3", mid_right);
             if (mess.DelayList.Keys.Count > 4)
             {
-                volumeTime.Add("Out4", bottom_left);
-                volumeTime.Add("Out5", bottom_right);
+                positions.Add("Out4", bottom_left);
+                positions.Add("Out5", bottom_right);
             }
             if (mess.DelayList.Keys.Count == 8)
             {
                 var bottom_left1 = new Point(-100, -150);
                 var bottom_right1 = new Point(100, -150);
-                volumeTime.Add("Out6", bottom_left1);
-                volumeTime.Add("Out7", bottom_right1);
+                positions.Add("Out6", bottom_left1);
+                positions.Add("Out7", bottom_right1);
             }
             // Each delay is a base value minus distance/34, clamped at 0, so nearer speakers get
             // more delay. The base is 6 ms for 0x8E, 0x99, 0xA0 and 0x91, 10 for 0x94, and 8
             // otherwise. Example: base 6, marker at the centre (0,0) and Out0 at (-100,150) give
             // sqrt(100²+150²) ≈ 180.3, so 6-5.30 = 0.70 ms.
-            foreach (var item in volumeTime.Keys)
+            foreach (var item in positions.Keys)
             {
-                var p = volumeTime[item];
+                var p = positions[item];
                 var a = Math.Pow((x - p.X), 2);
                 var b = Math.Pow((y - p.Y), 2);
-                var sum = Math.Sqrt(a + b);
+                var distance = Math.Sqrt(a + b);
                 if (proid == 0x8E)
                 {
-                    var value = 6 - sum / 34;
+                    var value = 6 - distance / 34;
                     if (value < 0) value = 0;
                     // For these ids, Out4 and Out5 are also capped at 4 ms, matching the max that
                     // RefreshDelay gives them.
@@ -574,45 +574,45 @@ namespace AppClient
                 }
                 else if (proid == 0x99)
                 {
-                    var value = 6 - sum / 34;
+                    var value = 6 - distance / 34;
                     if (value < 0) value = 0;
                     if ((item == "Out4" || item == "Out5") && value > 4) value = 4;
                     mess.DelayList[item].Delay.Time = float.Parse(value.ToString("0.00"));
                 }
                 else if (proid == 0xA0)
                 {
-                    var value = 6 - sum / 34;
+                    var value = 6 - distance / 34;
                     if (value < 0) value = 0;
                     if ((item == "Out4" || item == "Out5") && value > 4) value = 4;
                     mess.DelayList[item].Delay.Time = float.Parse(value.ToString("0.00"));
                 }
                 else if (proid == 0x90)
                 {
-                    var value = 8 - sum / 34;
+                    var value = 8 - distance / 34;
                     if (value < 0) value = 0;
                     mess.DelayList[item].Delay.Time = float.Parse(value.ToString("0.00"));
                 }
                 else if (proid == 0x95)
                 {
-                    var value = 8 - sum / 34;
+                    var value = 8 - distance / 34;
                     if (value < 0) value = 0;
                     mess.DelayList[item].Delay.Time = float.Parse(value.ToString("0.00"));
                 }
                 else if (proid == 0x94)
                 {
-                    var value = 10 - sum / 34;
+                    var value = 10 - distance / 34;
                     if (value < 0) value = 0;
                     mess.DelayList[item].Delay.Time = float.Parse(value.ToString("0.00"));
                 }
                 else if (proid == 0x91)
                 {
-                    var value = 6 - sum / 34;
+                    var value = 6 - distance / 34;
                     if (value < 0) value = 0;
                     mess.DelayList[item].Delay.Time = float.Parse(value.ToString("0.00"));
                 }
                 else
                 {
-                    var value = 8 - sum / 34;
+                    var value = 8 - distance / 34;
                     if (value < 0) value = 0;
                     mess.DelayList[item].Delay.Time = float.Parse(value.ToString("0.00"));
                 }
