@@ -158,7 +158,7 @@ namespace AppClient
             tm_Gain.Enabled = false;
             byte[] buff = null;
             // Example: "Out3" gives output 3.
-            string sChn = tm_Gain.Channel.ToString();
+            string sChn = tm_Gain.Channel;
             byte bOutput = byte.Parse(sChn.Replace("Out", ""));
             // Sends the whole mix of the output, not just the bar that moved, so one send after a
             // burst of drags covers every change.
