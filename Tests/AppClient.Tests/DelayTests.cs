@@ -9,8 +9,8 @@ using Xunit;
 namespace AppClient.Tests
 {
     /// <summary>
-    /// B20-B22 (the delay page Frm003), B31 (routing dialog Frm006) and B32 (advanced settings
-    /// dialog Frm004), each through the handlers their controls call.
+    /// The delay page (Frm003), the routing dialog (Frm006) and the advanced settings dialog
+    /// (Frm004), each through the handlers their controls call.
     /// </summary>
     [Collection("app")]
     public class DelayTests

@@ -13,7 +13,7 @@ using Xunit;
 namespace AppClient.Tests
 {
     /// <summary>
-    /// B12-B19: the EQ page (Frm002: its sliders and the curve) and the crossover page (Frm005:
+    /// The EQ page (Frm002: its sliders and the curve) and the crossover page (Frm005:
     /// EQ buttons, high/low-pass, noise gate, boosts), on the current channel Out0.
     /// </summary>
     [Collection("app")]
@@ -29,7 +29,6 @@ namespace AppClient.Tests
         private Hlpf Hpf { get { return app.Dev.HpfList["Out0"].Hlpf; } }
         private Hlpf Lpf { get { return app.Dev.LpfList["Out0"].Hlpf; } }
 
-        // B12
         [Fact]
         public void PeqBand_TypedGain_ReachesTheDeviceForTheLinkedGroup()
         {
@@ -53,7 +52,7 @@ namespace AppClient.Tests
             }
         }
 
-        // B12, the curve
+        // the curve
         [Fact]
         public void PeqBand_DraggedOnTheCurve_MovesItsSliderAndIsSent()
         {
@@ -72,7 +71,6 @@ namespace AppClient.Tests
             finally { ResetEq(); }
         }
 
-        // B13
         [Fact]
         public void Bypass_OneBand_ThenTheWholeChannel()
         {
@@ -111,7 +109,6 @@ namespace AppClient.Tests
             Assert.Equal(Color.DarkGray, app.Ui(() => all.ForeColor));
         }
 
-        // B14
         [Fact]
         public void ResetEq_Yes_BandsToDefaults_AndTheDeviceResetsTheChannel()
         {
@@ -130,7 +127,6 @@ namespace AppClient.Tests
             Assert.All(Bands, b => Assert.Equal(0f, b.Peq.Gain));
         }
 
-        // B15
         [Fact]
         public void EqMode_Graphic_AfterM0011_ResetsTheEq_AndTheCurveMovesOnlyGains()
         {
@@ -163,7 +159,6 @@ namespace AppClient.Tests
             Assert.Equal(AppCommon.GetText("C0002"), app.Ui(() => mode.Text));
         }
 
-        // B14, B15 answered No
         [Fact]
         public void ResetAndModeQuestions_AnsweredNo_ChangeNothing()
         {
@@ -185,7 +180,6 @@ namespace AppClient.Tests
             finally { ResetEq(); }
         }
 
-        // B16
         [Fact]
         public void HighPass_TypedCutoff_ReachesTheDevice()
         {
@@ -212,7 +206,7 @@ namespace AppClient.Tests
             finally { Filters(); }
         }
 
-        // B16: the ends of the range, a value out of it, an empty box
+        // the ends of the range, a value out of it, an empty box
         [Fact]
         public void LowPass_TypedOutOfRangeOrEmpty_ClampsOrKeeps_AndTheTopEndTurnsItOff()
         {
@@ -240,7 +234,7 @@ namespace AppClient.Tests
             finally { Filters(); }
         }
 
-        // B16, the curve's handle
+        // the curve's handle
         [Fact]
         public void LowPassHandle_DraggedOnTheCurve_SetsTheCutoff_AndOffAtTheRightEnd()
         {
@@ -265,7 +259,6 @@ namespace AppClient.Tests
             finally { Filters(); }
         }
 
-        // B17
         [Fact]
         public void FilterFamilyAndSlope_FromTheMenus_ReachTheDevice_AndOffKeepsTheType()
         {
@@ -297,7 +290,6 @@ namespace AppClient.Tests
             finally { Filters(); }
         }
 
-        // B18
         [Fact]
         public void NoiseGate_TypedThreshold_ReachesTheDevice()
         {
@@ -318,7 +310,6 @@ namespace AppClient.Tests
             }
         }
 
-        // B19
         [Fact]
         public void BassBoost_TypedValue_ReachesTheDevice()
         {

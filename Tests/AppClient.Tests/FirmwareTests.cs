@@ -11,7 +11,7 @@ using Xunit;
 
 namespace AppClient.Tests
 {
-    /// <summary>B34: the firmware updater opened from the program (选项 → 固件升级).</summary>
+    /// <summary>The firmware updater opened from the program (选项 → 固件升级).</summary>
     [Collection("app")]
     public class FirmwareTests
     {

@@ -10,7 +10,7 @@ using Xunit;
 namespace AppClient.Tests
 {
     /// <summary>
-    /// B6-B11, B23: the gain page (Frm001: output bars, master bar, links, speaker roles, quick
+    /// The gain page (Frm001: output bars, master bar, links, speaker roles, quick
     /// configuration) and the input-source icons of FrmMain.
     /// </summary>
     [Collection("app")]

@@ -17,7 +17,7 @@ using Xunit;
 namespace AppClient.Tests
 {
     /// <summary>
-    /// B24-B30, B33, B35-B37: the preset rows of the crossover page (Frm005), the Options menu of
+    /// The preset rows of the crossover page (Frm005), the Options menu of
     /// FrmMain (factory values, PC files, language, About) and the title strip (close, minimise,
     /// move).
     /// </summary>
@@ -453,7 +453,7 @@ namespace AppClient.Tests
         }
 
         /// <summary>
-        /// B36 Yes: the real AppClient.exe as a child process, on an X display of its own, against a
+        /// Close answered Yes: the real AppClient.exe as a child process, on an X display of its own, against a
         /// stand-in of its own; its close button and the Yes of M0014 are pressed with the pointer.
         /// </summary>
         [Fact]

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace AppClient.Tests
 {
-    /// <summary>B1-B5, B38: start, main window, connect and read, online state, link choice, settings.</summary>
+    /// <summary>Start, main window, connect and read, online state, link choice, settings.</summary>
     [Collection("app")]
     public class StartTests
     {
