@@ -1,6 +1,6 @@
 /*
  * Stand-in for the device's firmware-update side (its boot loader), not the real device. It takes
- * the frames of 005_FirmwareUpdate on the USB link, in the device's frame layout:
+ * the frames of FirmwareUpdate on the USB link, in the device's frame layout:
  *   55 | proId (u16 LE) | command | N (u32 LE, words) | N*4 body | checksum u32 LE
  * command 0x40 = request (body: AskEnd, PresetErase, Size u16; AskEnd 0xAA start, 0x55 end),
  * command 0x41 = block (body: CurrentNum u16, Size u16 = number of blocks, 512 data bytes).
