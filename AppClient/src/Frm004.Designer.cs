@@ -164,7 +164,7 @@ namespace AppClient {
             this.Name = "Frm004";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "高级设置";
-            this.Load += new System.EventHandler(this.Frm006_Load);
+            this.Load += new System.EventHandler(this.Frm004_Load);
             ((System.ComponentModel.ISupportInitialize)(this.tm_Rem)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.TimeOn)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.upTxt_Ng)).EndInit();

@@ -21,7 +21,7 @@ namespace AppClient {
             this.upTxt_Ng.Places = 0;
         }
 
-        private void Frm006_Load(object sender, EventArgs e) {
+        private void Frm004_Load(object sender, EventArgs e) {
             RefreshForm();
         }
 
