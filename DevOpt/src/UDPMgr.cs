@@ -218,6 +218,7 @@ namespace DevOpt
                         cd.Port = CSysMess.SystemSet.SendPort;
                         cd.RecPort = CSysMess.SystemSet.RecPort;
                         cd.SendGuid = loDev;
+                        write = cd.Data;
 
                         // Resets the shared receive state before the send, so bytes left over from
                         // an earlier reply cannot complete or corrupt this one.
@@ -232,7 +233,7 @@ namespace DevOpt
                         // dot-separated parts of SystemSet.LocalIp. This is a substring
                         // test, and the socket is bound to the chosen address, so replies are
                         // taken only on that interface.
-                        List<string> _ipList = GetInternalIP();
+                        List<string> _ipList = GetInternalIP() ?? new List<string>();
                         string pcstr = ip;
                         string[] arrayPSTR = pcstr.Split('.');
                         string _pcStr = arrayPSTR[0] + "." + arrayPSTR[1] + "." + arrayPSTR[2];
@@ -261,7 +262,20 @@ namespace DevOpt
                         if (!_udpList.ContainsKey(loc_addr_port))
                         {
                             IPEndPoint ipep = new IPEndPoint(IPAddress.Parse(ip), cd.RecPort);
-                            UdpClient newClient = new UdpClient(ipep);
+                            UdpClient newClient;
+                            // A receive port that another program holds is treated like a missing
+                            // local address.
+                            try
+                            {
+                                newClient = new UdpClient(ipep);
+                            }
+                            catch (SocketException)
+                            {
+                                Thread.Sleep(100);
+                                tmpDFs.Clear();
+                                SetOnlineState(loDev);
+                                continue;
+                            }
                             link = new UdpUser(newClient, cd.RecPort);
                             _udpList.Add(loc_addr_port, link);
                             link.Write = cd.Data;
@@ -451,7 +465,7 @@ namespace DevOpt
                         LogHelper.WriteLog(CSysMess.DBConnecting, timeout, frameStrFromPC, "", "下位机返回数据为空");
                         Array.Clear(buffer, 0, 65);
                         received_count = 0;
-                        return;
+                        continue;
                     }
                     lock (buffer)
                     {
@@ -463,7 +477,7 @@ namespace DevOpt
                             LogHelper.WriteLog(CSysMess.DBConnecting, timeout, frameStrFromPC, "", "数据超出范围");
                             Array.Clear(buffer, 0, 65);
                             received_count = 0;
-                            return;
+                            continue;
                         }
                         // The first datagram of a frame is searched for the 0x55 header byte. If
                         // it has none, nothing is kept and the count stays 0, so the next datagram
@@ -499,7 +513,7 @@ namespace DevOpt
                             LogHelper.WriteLog(CSysMess.DBConnecting, timeout, frameStrFromPC, frameStrFromMDA, "帧头不正确");
                             Array.Clear(buffer, 0, 4096);
                             received_count = 0;
-                            return;
+                            continue;
                         }
                         byte[] byteLength = GetByteData(buffer, 4, 4);
                         if (byteLength == null)

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -88,8 +89,10 @@ namespace DevOpt.Tests
             using (UdpClient fake = new UdpClient(new IPEndPoint(IPAddress.Loopback, Client.SendPort + 1)))
             {
                 c.Connect();
+                string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log", DateTime.Now.ToString("yyyy-MM-dd") + ".log");
+                long logged = File.Exists(log) ? new FileInfo(log).Length : 0;
                 int requests = 0;
-                // a device whose replies arrive damaged
+                // a device whose replies arrive damaged: first more than the receive buffer holds
                 Thread t = new Thread(() =>
                 {
                     IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);
@@ -98,8 +101,7 @@ namespace DevOpt.Tests
                         while (true)
                         {
                             fake.Receive(ref from);
-                            Interlocked.Increment(ref requests);
-                            byte[] reply = DspDevice.BuildFrame(143, 1, 2, new byte[4]);
+                            byte[] reply = DspDevice.BuildFrame(143, 1, 2, new byte[Interlocked.Increment(ref requests) == 1 ? 5000 : 4]);
                             reply[reply.Length - 1] ^= 0x5a;
                             fake.Send(reply, reply.Length, from);
                         }
@@ -113,6 +115,31 @@ namespace DevOpt.Tests
                 Assert.True(c.Offline.Wait(3000));
                 Assert.False(c.Mess.Online);
                 Assert.Equal(2, requests);
+                // both failures are logged, and the receiver reads on after the first
+                using (FileStream fs = new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                {
+                    fs.Seek(logged, SeekOrigin.Begin);
+                    string text = new StreamReader(fs).ReadToEnd();
+                    Assert.Contains("数据超出范围", text);
+                    Assert.Contains("数据验证错误", text);
+                }
+            }
+        }
+
+        [Fact]
+        public void Udp_ReceivePortTaken_DeviceOfflineUntilItIsFree()
+        {
+            using (Client c = new Client(0))
+            {
+                // a new connect binds the receive port again (FrmMain), which another program holds
+                UdpRecSend.ClearClient();
+                using (Socket other = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp) { ExclusiveAddressUse = true })
+                {
+                    other.Bind(new IPEndPoint(IPAddress.Loopback, Client.RecPort));
+                    FrameBuild.Broadcast(c.Key);
+                    Assert.True(c.Offline.Wait(3000));
+                }
+                c.Connect();
             }
         }
 
