@@ -211,21 +211,19 @@ namespace AppClient
                     // the resource. The image is copied into a Bitmap and then disposed, so
                     // Image.FromFile does not keep the file locked.
                     var filepath = Application.StartupPath + "\\car.png";
+                    var old = this.pBox1.Image;
                     if (File.Exists(filepath))
                     {
                         var image = Image.FromFile(filepath);
                         var bmp = new Bitmap(image);
                         image.Dispose();
-                        var old = this.pBox1.Image;
                         this.pBox1.Image = bmp;
-                        if (old != null) old.Dispose();
                     }
                     else
                     {
-                        var old = this.pBox1.Image;
                         this.pBox1.Image = global::AppClient.Properties.Resources.card;
-                        if (old != null) old.Dispose();
                     }
+                    if (old != null) old.Dispose();
                 }
                 catch
                 {
@@ -239,21 +237,19 @@ namespace AppClient
                     // Graphic mode loads delay.png the same way, falling back to the icon
                     // resource.
                     var filepath = Application.StartupPath + "\\delay.png";
+                    var old = this.pBox1.Image;
                     if (File.Exists(filepath))
                     {
                         var image = Image.FromFile(filepath);
                         var bmp = new Bitmap(image);
                         image.Dispose();
-                        var old = this.pBox1.Image;
                         this.pBox1.Image = bmp;
-                        if (old != null) old.Dispose();
                     }
                     else
                     {
-                        var old = this.pBox1.Image;
                         this.pBox1.Image = global::AppClient.Properties.Resources.icon;
-                        if (old != null) old.Dispose();
                     }
+                    if (old != null) old.Dispose();
                 }
                 catch
                 {
